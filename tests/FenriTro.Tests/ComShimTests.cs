@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using FenriTro.ComShim;
+using FenriTro.Diagnostics;
+using Microsoft.Win32;
+using Xunit;
+
+namespace FenriTro.Tests
+{
+    public class ComShimTests
+    {
+        private const string Clsid = "{629503CA-D78C-4C0B-A62A-C577F3E6289C}";
+
+        [Fact]
+        public void RegisterClass_WritesComAndVbeKeys_AndUnregisterClassRemovesThem()
+        {
+            var registration = new ComRegistration(Clsid, "FenriTro.AddIn", RegistrationMode.PerUser, new Logger(TextWriter.Null, LogLevel.Info, ownsWriter: false));
+
+            AddinConnect.RegisterClass(typeof(AddinConnect));
+            try
+            {
+                Assert.True(registration.IsRegistered);
+                using (var inproc = Registry.CurrentUser.OpenSubKey(@"Software\Classes\CLSID\" + Clsid + @"\InprocServer32"))
+                {
+                    Assert.Equal(typeof(AddinConnect).FullName, inproc!.GetValue("Class"));
+                    Assert.Equal(new Uri(typeof(AddinConnect).Assembly.Location).AbsoluteUri, inproc.GetValue("CodeBase"));
+                }
+                using (var progId = Registry.CurrentUser.OpenSubKey(@"Software\Classes\FenriTro.AddIn\CLSID"))
+                {
+                    Assert.Equal(Clsid, progId!.GetValue(null));
+                }
+                using (var addin = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\VBA\VBE\6.0\Addins\FenriTro.AddIn"))
+                {
+                    Assert.Equal(3, addin!.GetValue("LoadBehavior"));
+                }
+            }
+            finally
+            {
+                AddinConnect.UnregisterClass(typeof(AddinConnect));
+            }
+
+            Assert.False(registration.IsRegistered);
+            Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Classes\FenriTro.AddIn"));
+            Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\VBA\VBE\6.0\Addins\FenriTro.AddIn"));
+        }
+
+        [Fact]
+        public void ComRegistration_RejectsMalformedClsidAndProgId()
+        {
+            var logger = new Logger(TextWriter.Null, LogLevel.Info, ownsWriter: false);
+
+            Assert.Throws<ArgumentException>(() => new ComRegistration("629503CA-D78C-4C0B-A62A-C577F3E6289C", "FenriTro.AddIn", RegistrationMode.PerUser, logger));
+            Assert.Throws<ArgumentException>(() => new ComRegistration(Clsid, "AddIn", RegistrationMode.PerUser, logger));
+            Assert.Throws<ArgumentNullException>(() => new ComRegistration(Clsid, "FenriTro.AddIn", RegistrationMode.PerUser, null!));
+        }
+
+        [Fact]
+        public void RollbackManager_BacksUpMarksAndRestoresDlls()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fenritro-rollback-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                var dll = Path.Combine(dir, "Part.dll");
+                File.WriteAllText(dll, "v1");
+                var log = new StringWriter();
+                var manager = new RollbackManager(new Logger(log, LogLevel.Debug, ownsWriter: false), dir);
+
+                Assert.False(manager.TryRollback(out var missing));
+                Assert.Equal("No stable version available for rollback.", missing);
+                Assert.Null(manager.StableVersionPath);
+
+                manager.MarkCurrentAsStable();
+                Assert.True(manager.HasStableVersion);
+                Assert.True(File.Exists(Path.Combine(dir, "StableBackup", ".stable_version")));
+                Assert.Equal("v1", File.ReadAllText(Path.Combine(manager.StableVersionPath!, "Part.dll")));
+
+                File.WriteAllText(dll, "v2-broken");
+                Assert.True(manager.TryRollback(out var error));
+                Assert.Null(error);
+                Assert.Equal("v1", File.ReadAllText(dll));
+                Assert.Contains("Restored 1 assemblies", log.ToString());
+            }
+            finally
+            {
+                Directory.Delete(dir, recursive: true);
+            }
+        }
+    }
+}

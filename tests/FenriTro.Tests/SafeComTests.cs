@@ -1,0 +1,78 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using FenriTro.Diagnostics;
+using FenriTro.SafeCom;
+using FenriTro.SafeCom.Wrappers;
+using Xunit;
+
+namespace FenriTro.Tests
+{
+    public class SafeComTests
+    {
+        [Fact]
+        public void ComGuard_RefusesMtaThread_AndCountsScopesOnSta()
+        {
+            var guard = new ComGuard(new Logger(System.IO.TextWriter.Null, LogLevel.Info, ownsWriter: false));
+
+            Assert.Throws<InvalidOperationException>(() => guard.EnterComScope());
+            Assert.Equal(0, guard.ActiveScopes);
+
+            Sta.Run(() =>
+            {
+                var outer = guard.EnterComScope();
+                using (guard.EnterComScope())
+                {
+                    Assert.Equal(2, guard.ActiveScopes);
+                }
+                outer.Dispose();
+                outer.Dispose();
+                Assert.Equal(0, guard.ActiveScopes);
+            });
+        }
+
+        [Fact]
+        public void IsComException_ClassifiesComCastAndBinderFailures_ThroughInvocationWrappers()
+        {
+            Exception binderError;
+            try
+            {
+                ((dynamic)new object()).NoSuchMember();
+                throw new InvalidOperationException("unreachable");
+            }
+            catch (Exception ex)
+            {
+                binderError = ex;
+            }
+
+            Assert.True(SafeVbe.IsComException(new COMException("gone", unchecked((int)0x800A01A8))));
+            Assert.True(SafeVbe.IsComException(new TargetInvocationException(new COMException("gone"))));
+            Assert.True(SafeVbe.IsComException(new InvalidCastException()));
+            Assert.True(SafeVbe.IsComException(binderError));
+            Assert.False(SafeVbe.IsComException(new RuntimeBinderException()));
+            Assert.False(SafeVbe.IsComException(new TargetInvocationException(new ArgumentException())));
+        }
+    }
+
+    internal static class Sta
+    {
+        /// <summary>Runs the action on a new STA thread and rethrows what it threw.</summary>
+        public static void Run(Action action)
+        {
+            Exception? failure = null;
+            var thread = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { failure = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+            {
+                throw new Exception("STA action failed: " + failure.Message, failure);
+            }
+        }
+    }
+}

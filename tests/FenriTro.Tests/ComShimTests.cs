@@ -55,6 +55,27 @@ namespace FenriTro.Tests
         }
 
         [Fact]
+        public void AddinConnect_LogsStartupAndReportsAMissingBootstrapper()
+        {
+            var logPath = Path.Combine(Path.GetDirectoryName(typeof(AddinConnect).Assembly.Location)!, "Logs", "addin-connect.log");
+            var before = File.Exists(logPath) ? new FileInfo(logPath).Length : 0;
+            var addin = new AddinConnect();
+            Array custom = Array.Empty<object>();
+
+            addin.OnConnection(new object(), ext_ConnectMode.ext_cm_AfterStartup, new object(), ref custom);
+            addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+
+            Assert.False(addin.IsBootstrapperRunning);
+            Assert.StartsWith("FenriTro bootstrapper assembly not found: ", addin.LastBootstrapError);
+            using var reader = new StreamReader(logPath);
+            reader.BaseStream.Seek(before, SeekOrigin.Begin);
+            var written = reader.ReadToEnd();
+            Assert.Contains("[INFO] FenriTro add-in connected. Mode=ext_cm_AfterStartup", written);
+            Assert.Contains("[FATAL] " + addin.LastBootstrapError, written);
+            Assert.Contains("[INFO] FenriTro add-in disconnected. Mode=ext_dm_UserClosed", written);
+        }
+
+        [Fact]
         public void RollbackManager_BacksUpMarksAndRestoresDlls()
         {
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fenritro-rollback-" + Guid.NewGuid().ToString("N"))).FullName;

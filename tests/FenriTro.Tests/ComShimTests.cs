@@ -7,6 +7,7 @@ using Xunit;
 
 namespace FenriTro.Tests
 {
+    [Collection(nameof(AddinConnect))]
     public class ComShimTests
     {
         private const string Clsid = "{629503CA-D78C-4C0B-A62A-C577F3E6289C}";
@@ -57,19 +58,25 @@ namespace FenriTro.Tests
         [Fact]
         public void AddinConnect_LogsStartupAndReportsAMissingBootstrapper()
         {
-            var logPath = Path.Combine(Path.GetDirectoryName(typeof(AddinConnect).Assembly.Location)!, "Logs", "addin-connect.log");
-            var before = File.Exists(logPath) ? new FileInfo(logPath).Length : 0;
+            var bootstrapper = Path.Combine(Path.GetDirectoryName(typeof(AddinConnect).Assembly.Location)!, "FenriTro.Bootstrapper.dll");
             var addin = new AddinConnect();
             Array custom = Array.Empty<object>();
-
-            addin.OnConnection(new object(), ext_ConnectMode.ext_cm_AfterStartup, new object(), ref custom);
-            addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+            string written;
+            File.Move(bootstrapper, bootstrapper + ".hidden");
+            try
+            {
+                using var log = new AddinLog();
+                addin.OnConnection(new object(), ext_ConnectMode.ext_cm_AfterStartup, new object(), ref custom);
+                addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+                written = log.ReadNew();
+            }
+            finally
+            {
+                File.Move(bootstrapper + ".hidden", bootstrapper);
+            }
 
             Assert.False(addin.IsBootstrapperRunning);
             Assert.StartsWith("FenriTro bootstrapper assembly not found: ", addin.LastBootstrapError);
-            using var reader = new StreamReader(logPath);
-            reader.BaseStream.Seek(before, SeekOrigin.Begin);
-            var written = reader.ReadToEnd();
             Assert.Contains("[INFO] FenriTro add-in connected. Mode=ext_cm_AfterStartup", written);
             Assert.Contains("[FATAL] " + addin.LastBootstrapError, written);
             Assert.Contains("[INFO] FenriTro add-in disconnected. Mode=ext_dm_UserClosed", written);

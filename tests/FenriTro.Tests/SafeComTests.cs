@@ -1,10 +1,10 @@
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Threading;
 using FenriTro.Diagnostics;
 using FenriTro.SafeCom;
 using FenriTro.SafeCom.Wrappers;
+using VbeStandIn;
 using Xunit;
 
 namespace FenriTro.Tests
@@ -19,7 +19,7 @@ namespace FenriTro.Tests
             Assert.Throws<InvalidOperationException>(() => guard.EnterComScope());
             Assert.Equal(0, guard.ActiveScopes);
 
-            Sta.Run(() =>
+            MessageLoop.RunOnStaThread(_ =>
             {
                 var outer = guard.EnterComScope();
                 using (guard.EnterComScope())
@@ -52,27 +52,6 @@ namespace FenriTro.Tests
             Assert.True(SafeVbe.IsComException(binderError));
             Assert.False(SafeVbe.IsComException(new RuntimeBinderException()));
             Assert.False(SafeVbe.IsComException(new TargetInvocationException(new ArgumentException())));
-        }
-    }
-
-    internal static class Sta
-    {
-        /// <summary>Runs the action on a new STA thread and rethrows what it threw.</summary>
-        public static void Run(Action action)
-        {
-            Exception? failure = null;
-            var thread = new Thread(() =>
-            {
-                try { action(); }
-                catch (Exception ex) { failure = ex; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null)
-            {
-                throw new Exception("STA action failed: " + failure.Message, failure);
-            }
         }
     }
 }

@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using FenriTro.ComShim;
+using VbeStandIn;
+using Xunit;
+
+namespace FenriTro.Tests
+{
+    [Collection(nameof(AddinConnect))]
+    public class AddinLifecycleTests
+    {
+        [Fact]
+        public void AfterStartupConnect_StartsAtOnce_AndShutdownStopsOnce()
+        {
+            MessageLoop.RunOnStaThread(loop =>
+            {
+                using var log = new AddinLog();
+                var vbe = StandIn.CreateVbe();
+                var addin = new AddinConnect();
+                var addInObject = new AddIn("FenriTro.AddIn");
+                Array custom = Array.Empty<object>();
+
+                addin.OnConnection(vbe, ext_ConnectMode.ext_cm_AfterStartup, addInObject, ref custom);
+                Assert.True(addin.IsBootstrapperRunning, addin.LastBootstrapError);
+                Assert.Same(addin, addInObject.Object);
+
+                addin.OnBeginShutdown(ref custom);
+                Assert.False(addin.IsBootstrapperRunning);
+                addin.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref custom);
+
+                var written = log.ReadNew();
+                Assert.Contains("FenriTro started for Vbe.", written);
+                Assert.Single(Regex.Matches(written, "FenriTro stopped; COM wrappers still held: 0."));
+            });
+        }
+
+        [Fact]
+        public void StartupConnect_WaitsForStartupComplete_AndUserCloseStops()
+        {
+            MessageLoop.RunOnStaThread(loop =>
+            {
+                var vbe = StandIn.CreateVbe();
+                var addin = new AddinConnect();
+                Array custom = Array.Empty<object>();
+
+                addin.OnConnection(vbe, ext_ConnectMode.ext_cm_Startup, new AddIn("FenriTro.AddIn"), ref custom);
+                Assert.False(addin.IsBootstrapperRunning);
+
+                addin.OnStartupComplete(ref custom);
+                Assert.True(addin.IsBootstrapperRunning, addin.LastBootstrapError);
+                Assert.True(Directory.Exists(Path.Combine(Path.GetDirectoryName(typeof(AddinConnect).Assembly.Location)!, "StableBackup")));
+
+                addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+                Assert.False(addin.IsBootstrapperRunning);
+                Assert.False(addin.IsConnected);
+            });
+        }
+    }
+
+    /// <summary>Reads what AddinConnect appended to its log file since this reader was made.</summary>
+    internal sealed class AddinLog : IDisposable
+    {
+        private readonly string _path = Path.Combine(Path.GetDirectoryName(typeof(AddinConnect).Assembly.Location)!, "Logs", "addin-connect.log");
+        private readonly long _start;
+
+        public AddinLog()
+        {
+            _start = File.Exists(_path) ? new FileInfo(_path).Length : 0;
+        }
+
+        public string ReadNew()
+        {
+            using var reader = new StreamReader(new FileStream(_path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+            reader.BaseStream.Seek(_start, SeekOrigin.Begin);
+            return reader.ReadToEnd();
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -348,9 +348,8 @@ namespace FenriTro.HostIntegration
                 if (activeComponentChanged)
                 {
                     _lastActiveComponentId = activeComponentId;
-                    // Zero forces the next unchanged tick to hash again and set a new baseline;
-                    // since that step skips when the component has changed, the first hash of a
-                    // new module raises no event.
+                    // Zero clears the baseline: the next unchanged tick hashes the new module and
+                    // stores that hash without raising an event.
                     _activeModuleContentHash = 0;
                     _idleTicks = 0;
 
@@ -399,6 +398,7 @@ namespace FenriTro.HostIntegration
                     int contentHash = ComputeStableHash(snapshot.Content);
                     if (contentHash != _activeModuleContentHash)
                     {
+                        bool hadBaseline = _activeModuleContentHash != 0;
                         _activeModuleContentHash = contentHash;
                         string entryKey = activeComponentId;
                         if (_knownModules.TryGetValue(entryKey, out ModuleState existing))
@@ -408,7 +408,7 @@ namespace FenriTro.HostIntegration
                             _knownModules[entryKey] = new ModuleState(existing.ProjectId, existing.ModuleName, contentHash);
                         }
 
-                        if (!activeComponentChanged)
+                        if (!activeComponentChanged && hadBaseline)
                         {
                             RaiseModuleChanged(projectId, moduleName, snapshot);
                         }

@@ -17,9 +17,9 @@ namespace FenriTro.SafeCom
             _target = target ?? throw new ArgumentNullException(nameof(target));
             _leakTracker = leakTracker;
             Ownership = ownership;
-            ResourceId = $"{typeof(T).Name}_{Guid.NewGuid():N}";
+            ResourceId = $"{GetType().Name}_{Guid.NewGuid():N}";
 
-            _leakTracker?.TrackAcquire(typeof(T).Name, ResourceId);
+            _leakTracker?.TrackAcquire(GetType().Name, ResourceId);
         }
 
         public bool IsConnected => !_disposed && _target != null;
@@ -82,7 +82,7 @@ namespace FenriTro.SafeCom
                 _target = null;
             }
 
-            _leakTracker?.TrackRelease(typeof(T).Name, ResourceId);
+            _leakTracker?.TrackRelease(GetType().Name, ResourceId);
         }
 
         ~SafeComWrapper()

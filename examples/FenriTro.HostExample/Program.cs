@@ -16,7 +16,7 @@ namespace FenriTro.HostExample
     internal static class Program
     {
         private const string ProgId = "FenriTro.AddIn";
-        private static readonly TimeSpan PollWait = TimeSpan.FromSeconds(1.5);
+        private static readonly TimeSpan PollWait = TimeSpan.FromSeconds(2.5);
 
         private static int Main(string[] args)
         {

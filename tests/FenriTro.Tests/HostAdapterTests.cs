@@ -160,5 +160,16 @@ namespace FenriTro.Tests
                 Assert.Same(vbe, adapter.GetVbeComObject());
             });
         }
+
+        [Fact]
+        public void GetActiveModuleLines_ReturnsOneEmptyLineForABlankLine()
+        {
+            WithAdapter((adapter, vbe) =>
+            {
+                vbe.VBProjects.Item(1).VBComponents.Item("Module1").CodeModule.CodePane.Show();
+
+                Assert.Equal(new[] { string.Empty }, adapter.GetActiveModuleLines(2, 1));
+            });
+        }
     }
 }

@@ -72,5 +72,23 @@ namespace FenriTro.Tests
                 Assert.Equal("VbeClosed", events[events.Count - 1]);
             });
         }
+        [Fact]
+        public void SwitchingTheActiveModule_RaisesNoModuleChangedUntilItIsEdited()
+        {
+            Listen((vbe, loop, events) =>
+            {
+                var components = vbe.VBProjects.Item(1).VBComponents;
+                vbe.MainWindow.Visible = true;
+                components.Item("Module1").CodeModule.CodePane.Show();
+                loop.Pump(Ticks);
+                components.Item("Class1").CodeModule.CodePane.Show();
+                loop.Pump(Ticks);
+                Assert.DoesNotContain(events, e => e.StartsWith("ModuleChanged"));
+
+                components.Item("Class1").CodeModule.InsertLines(2, "Private mName As String");
+                loop.Pump(Ticks);
+                Assert.Equal("ModuleChanged VBAProject.Class1 40", Assert.Single(events, e => e.StartsWith("ModuleChanged")));
+            });
+        }
     }
 }

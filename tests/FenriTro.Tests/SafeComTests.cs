@@ -53,5 +53,30 @@ namespace FenriTro.Tests
             Assert.False(SafeVbe.IsComException(new RuntimeBinderException()));
             Assert.False(SafeVbe.IsComException(new TargetInvocationException(new ArgumentException())));
         }
+        [Fact]
+        public void Wrappers_AreTrackedUnderTheirOwnTypeName()
+        {
+            var tracked = new RecordingLeakTracker();
+            MessageLoop.RunOnStaThread(_ =>
+            {
+                var guard = new ComGuard(new Logger(System.IO.TextWriter.Null, LogLevel.Info, ownsWriter: false));
+                using var vbe = new SafeVbe(new VBE(), guard, tracked);
+                using var projects = vbe.GetVBProjects(tracked);
+
+                Assert.StartsWith("SafeVbe_", vbe.ResourceId);
+                Assert.StartsWith("SafeVBProjects_", projects.ResourceId);
+            });
+
+            Assert.Equal(new[] { "+SafeVbe", "+SafeVBProjects", "-SafeVBProjects", "-SafeVbe" }, tracked.Events);
+        }
+
+        private sealed class RecordingLeakTracker : ILeakTracker
+        {
+            public System.Collections.Generic.List<string> Events { get; } = new System.Collections.Generic.List<string>();
+
+            public void TrackAcquire(string typeName, string resourceId) => Events.Add("+" + typeName);
+
+            public void TrackRelease(string typeName, string resourceId) => Events.Add("-" + typeName);
+        }
     }
 }

@@ -253,8 +253,9 @@ namespace FenriTro.SafeCom.Wrappers
                     int clampedCount = Math.Min(count, totalLines - startLine + 1);
                     string fetched = module.Lines(startLine, clampedCount);
                     // The result is split like ReplaceAllCode input, so a fetched text ending in a
-                    // break yields an extra empty element.
-                    return SplitLines(fetched ?? string.Empty);
+                    // break yields an extra empty element; a single blank line is one empty line,
+                    // although SplitLines gives none for an empty text.
+                    return string.IsNullOrEmpty(fetched) ? new[] { string.Empty } : SplitLines(fetched);
                 }
                 catch (Exception ex) when (SafeVbe.IsComException(ex))
                 {

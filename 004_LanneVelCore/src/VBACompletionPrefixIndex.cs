@@ -120,7 +120,7 @@ public sealed class VBACompletionPrefixIndex
                 // leaves the index stale rather than falsely fresh.
                 version = _cache.Version;
                 List<string> names = new List<string>();
-                foreach (VBASymbolInfo symbol in _cache.GetAllSymbols(includeUnexported: true))
+                foreach (VBASymbolInfo symbol in _cache.GetAllSymbols(includeAddins: true))
                 {
                     if (!string.IsNullOrEmpty(symbol.Name))
                     {

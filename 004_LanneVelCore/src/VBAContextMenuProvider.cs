@@ -1685,7 +1685,7 @@ namespace LanneVel.Core
             var sb = new StringBuilder();
             sb.Append(member.Description);
             sb.Append("\n\n");
-            sb.Append(member.Kind == VBAMemberKind.Property ? "Property: " : "Method: ");
+            sb.Append(member.Kind == VBAObjectMemberKind.Property ? "Property: " : "Method: ");
             sb.Append(member.GetSignature());
             if (!string.IsNullOrEmpty(member.Example))
             {

@@ -27,7 +27,7 @@ namespace LanneVel.Core
         /// </summary>
         private readonly List<PendingLateBoundAssignment> _pendingLateBoundAssignments = new List<PendingLateBoundAssignment>();
 
-        public override void EnterSubStmt([NotNull] VBAParser.SubStmtContext context)
+        public override void EnterSubStmt([NotNull] Generated.VBAParser.SubStmtContext context)
         {
             var id = context.ambiguousIdentifier();
             var name = id?.GetText() ?? "Unknown";
@@ -52,7 +52,7 @@ namespace LanneVel.Core
             _currentCallableSymbol = sym;
         }
 
-        public override void ExitSubStmt([NotNull] VBAParser.SubStmtContext context)
+        public override void ExitSubStmt([NotNull] Generated.VBAParser.SubStmtContext context)
         {
             if (_currentCallableSymbol != null)
             {
@@ -64,19 +64,19 @@ namespace LanneVel.Core
             currentScope = "Module";
         }
 
-        public override void EnterOptionExplicitStmt([NotNull] VBAParser.OptionExplicitStmtContext context)
+        public override void EnterOptionExplicitStmt([NotNull] Generated.VBAParser.OptionExplicitStmtContext context)
         {
             ModuleOptions.HasOptionExplicit = true;
         }
 
-        public override void EnterOptionCompareStmt([NotNull] VBAParser.OptionCompareStmtContext context)
+        public override void EnterOptionCompareStmt([NotNull] Generated.VBAParser.OptionCompareStmtContext context)
         {
             if (context.BINARY() != null) ModuleOptions.OptionCompare = VBAOptionCompareMode.Binary;
             else if (context.TEXT() != null) ModuleOptions.OptionCompare = VBAOptionCompareMode.Text;
             else if (context.DATABASE() != null) ModuleOptions.OptionCompare = VBAOptionCompareMode.Database;
         }
 
-        public override void EnterOptionBaseStmt([NotNull] VBAParser.OptionBaseStmtContext context)
+        public override void EnterOptionBaseStmt([NotNull] Generated.VBAParser.OptionBaseStmtContext context)
         {
             ModuleOptions.HasOptionBase = true;
             var value = context.SHORTLITERAL()?.GetText();
@@ -86,12 +86,12 @@ namespace LanneVel.Core
             }
         }
 
-        public override void EnterOptionPrivateModuleStmt([NotNull] VBAParser.OptionPrivateModuleStmtContext context)
+        public override void EnterOptionPrivateModuleStmt([NotNull] Generated.VBAParser.OptionPrivateModuleStmtContext context)
         {
             ModuleOptions.HasOptionPrivateModule = true;
         }
 
-        public override void EnterFunctionStmt([NotNull] VBAParser.FunctionStmtContext context)
+        public override void EnterFunctionStmt([NotNull] Generated.VBAParser.FunctionStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             currentScope = name;
@@ -114,7 +114,7 @@ namespace LanneVel.Core
             _currentCallableSymbol = sym;
         }
 
-        public override void ExitFunctionStmt([NotNull] VBAParser.FunctionStmtContext context)
+        public override void ExitFunctionStmt([NotNull] Generated.VBAParser.FunctionStmtContext context)
         {
             if (_currentCallableSymbol != null)
             {
@@ -124,7 +124,7 @@ namespace LanneVel.Core
             currentScope = "Module";
         }
 
-        public override void EnterVariableSubStmt([NotNull] VBAParser.VariableSubStmtContext context)
+        public override void EnterVariableSubStmt([NotNull] Generated.VBAParser.VariableSubStmtContext context)
         {
             var id = context.ambiguousIdentifier();
             var name = id?.GetText() ?? "Unknown";
@@ -152,7 +152,7 @@ namespace LanneVel.Core
         /// One Dim or Public statement can declare several variables, so its modifiers are stored
         /// here for each VariableSubStmt that follows.
         /// </summary>
-        public override void EnterVariableStmt([NotNull] VBAParser.VariableStmtContext context)
+        public override void EnterVariableStmt([NotNull] Generated.VBAParser.VariableStmtContext context)
         {
             _currentVariableModifiers.Clear();
             if (context.visibility() != null)
@@ -171,14 +171,14 @@ namespace LanneVel.Core
             }
         }
 
-        public override void ExitVariableStmt([NotNull] VBAParser.VariableStmtContext context)
+        public override void ExitVariableStmt([NotNull] Generated.VBAParser.VariableStmtContext context)
         {
             // Clearing on exit keeps these modifiers from reaching a later declaration that has
             // none.
             _currentVariableModifiers.Clear();
         }
 
-        public override void EnterConstSubStmt([NotNull] VBAParser.ConstSubStmtContext context)
+        public override void EnterConstSubStmt([NotNull] Generated.VBAParser.ConstSubStmtContext context)
         {
             var id = context.ambiguousIdentifier();
             var name = id?.GetText() ?? "Unknown";
@@ -202,7 +202,7 @@ namespace LanneVel.Core
         /// <summary>
         /// A Const statement may declare several constants, which share the modifiers stored here.
         /// </summary>
-        public override void EnterConstStmt([NotNull] VBAParser.ConstStmtContext context)
+        public override void EnterConstStmt([NotNull] Generated.VBAParser.ConstStmtContext context)
         {
             _currentConstModifiers.Clear();
             if (context.visibility() != null)
@@ -212,12 +212,12 @@ namespace LanneVel.Core
             }
         }
 
-        public override void ExitConstStmt([NotNull] VBAParser.ConstStmtContext context)
+        public override void ExitConstStmt([NotNull] Generated.VBAParser.ConstStmtContext context)
         {
             _currentConstModifiers.Clear();
         }
 
-        public override void EnterArg([NotNull] VBAParser.ArgContext context)
+        public override void EnterArg([NotNull] Generated.VBAParser.ArgContext context)
         {
             var paramId = context.ambiguousIdentifier();
             var name = paramId?.GetText() ?? "Unknown";
@@ -247,7 +247,7 @@ namespace LanneVel.Core
             });
         }
 
-        public override void EnterPropertyGetStmt([NotNull] VBAParser.PropertyGetStmtContext context)
+        public override void EnterPropertyGetStmt([NotNull] Generated.VBAParser.PropertyGetStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             currentScope = name;
@@ -267,7 +267,7 @@ namespace LanneVel.Core
             _currentCallableSymbol = sym;
         }
 
-        public override void ExitPropertyGetStmt([NotNull] VBAParser.PropertyGetStmtContext context)
+        public override void ExitPropertyGetStmt([NotNull] Generated.VBAParser.PropertyGetStmtContext context)
         {
             if (_currentCallableSymbol != null)
             {
@@ -277,7 +277,7 @@ namespace LanneVel.Core
             currentScope = "Module";
         }
 
-        public override void EnterPropertyLetStmt([NotNull] VBAParser.PropertyLetStmtContext context)
+        public override void EnterPropertyLetStmt([NotNull] Generated.VBAParser.PropertyLetStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             currentScope = name;
@@ -297,7 +297,7 @@ namespace LanneVel.Core
             _currentCallableSymbol = sym;
         }
 
-        public override void ExitPropertyLetStmt([NotNull] VBAParser.PropertyLetStmtContext context)
+        public override void ExitPropertyLetStmt([NotNull] Generated.VBAParser.PropertyLetStmtContext context)
         {
             if (_currentCallableSymbol != null)
             {
@@ -307,7 +307,7 @@ namespace LanneVel.Core
             currentScope = "Module";
         }
 
-        public override void EnterPropertySetStmt([NotNull] VBAParser.PropertySetStmtContext context)
+        public override void EnterPropertySetStmt([NotNull] Generated.VBAParser.PropertySetStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             currentScope = name;
@@ -327,7 +327,7 @@ namespace LanneVel.Core
             _currentCallableSymbol = sym;
         }
 
-        public override void ExitPropertySetStmt([NotNull] VBAParser.PropertySetStmtContext context)
+        public override void ExitPropertySetStmt([NotNull] Generated.VBAParser.PropertySetStmtContext context)
         {
             if (_currentCallableSymbol != null)
             {
@@ -337,7 +337,7 @@ namespace LanneVel.Core
             currentScope = "Module";
         }
 
-        public override void EnterTypeStmt([NotNull] VBAParser.TypeStmtContext context)
+        public override void EnterTypeStmt([NotNull] Generated.VBAParser.TypeStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             Symbols.Add(new VBASymbolInfo
@@ -378,7 +378,7 @@ namespace LanneVel.Core
         // ---- Variable Type Inference Engine ---------------------------------
         // Enhances variable DataType tracking by analyzing assignment patterns.
 
-        public override void EnterSetStmt([NotNull] VBAParser.SetStmtContext context)
+        public override void EnterSetStmt([NotNull] Generated.VBAParser.SetStmtContext context)
         {
             var leftSide = context.implicitCallStmt_InStmt();
             var rightSide = context.valueStmt();
@@ -486,10 +486,10 @@ namespace LanneVel.Core
             }
         }
 
-        private static string TryResolveDirectTypeName(VBAParser.ValueStmtContext rhs)
+        private static string TryResolveDirectTypeName(Generated.VBAParser.ValueStmtContext rhs)
         {
             // "Set x = New Type"
-            if (rhs is VBAParser.VsNewContext vsNew)
+            if (rhs is Generated.VBAParser.VsNewContext vsNew)
             {
                 var typeText = vsNew.valueStmt()?.GetText()?.Trim();
                 if (string.IsNullOrEmpty(typeText)) return null;
@@ -502,7 +502,7 @@ namespace LanneVel.Core
 
             // "Set obj = CreateObject("...")" / "Set obj = GetObject(Path, "ProgId")":
             // only a string literal ProgId is resolved here.
-            var icsrhs = (rhs as VBAParser.VsICSContext)?.implicitCallStmt_InStmt();
+            var icsrhs = (rhs as Generated.VBAParser.VsICSContext)?.implicitCallStmt_InStmt();
             if (icsrhs == null) return null;
             return TryExtractCreateObjectOrGetObjectProgId(icsrhs);
         }
@@ -514,7 +514,7 @@ namespace LanneVel.Core
         /// arguments or an empty result.
         /// </summary>
         private static string TryExtractCreateObjectOrGetObjectProgId(
-            VBAParser.ImplicitCallStmt_InStmtContext ics)
+            Generated.VBAParser.ImplicitCallStmt_InStmtContext ics)
         {
             var varOrProc = ics.iCS_S_VariableOrProcedureCall();
             if (varOrProc == null) return null;
@@ -541,13 +541,13 @@ namespace LanneVel.Core
             return ExtractStringLiteralValue(args[args.Length - 1]);
         }
 
-        private static string ExtractStringLiteralValue(VBAParser.Subscript_Context subscript)
+        private static string ExtractStringLiteralValue(Generated.VBAParser.Subscript_Context subscript)
         {
             var valueStmts = subscript?.valueStmt();
             if (valueStmts == null || valueStmts.Length == 0) return null;
 
             // Only a plain string literal qualifies.
-            var vsLiteral = valueStmts[valueStmts.Length - 1] as VBAParser.VsLiteralContext;
+            var vsLiteral = valueStmts[valueStmts.Length - 1] as Generated.VBAParser.VsLiteralContext;
             var stringLit = vsLiteral?.literal()?.STRINGLITERAL();
             if (stringLit == null) return null;
 
@@ -567,9 +567,9 @@ namespace LanneVel.Core
         /// Returns the source name of a pure alias assignment
         /// ("Set a = b"), or null when the RHS is anything else.
         /// </summary>
-        private static string TryGetChainSourceName(VBAParser.ValueStmtContext rhs)
+        private static string TryGetChainSourceName(Generated.VBAParser.ValueStmtContext rhs)
         {
-            var ics = (rhs as VBAParser.VsICSContext)?.implicitCallStmt_InStmt();
+            var ics = (rhs as Generated.VBAParser.VsICSContext)?.implicitCallStmt_InStmt();
             if (ics == null) return null;
 
             var varOrProc = ics.iCS_S_VariableOrProcedureCall();
@@ -596,13 +596,13 @@ namespace LanneVel.Core
         /// root = "wb", path = ["Sheets()"]; a step with arguments carries a
         /// "()" marker. Dictionary (bang) access makes the chain unresolvable.
         /// </summary>
-        private static bool TryGetMemberAccessChain(VBAParser.ValueStmtContext rhs,
+        private static bool TryGetMemberAccessChain(Generated.VBAParser.ValueStmtContext rhs,
             out string rootName, out IReadOnlyList<string> memberPath)
         {
             rootName = null;
             memberPath = null;
 
-            var rhsIcs = (rhs as VBAParser.VsICSContext)?.implicitCallStmt_InStmt();
+            var rhsIcs = (rhs as Generated.VBAParser.VsICSContext)?.implicitCallStmt_InStmt();
             var membersCall = rhsIcs?.iCS_S_MembersCall();
             if (membersCall == null) return false;
 
@@ -807,14 +807,14 @@ namespace LanneVel.Core
             public IReadOnlyList<string> MemberPath { get; }
         }
 
-        public override void EnterWithStmt([NotNull] VBAParser.WithStmtContext context)
+        public override void EnterWithStmt([NotNull] Generated.VBAParser.WithStmtContext context)
         {
             var withBlock = new VBAWithBlockInfo
             {
                 StartLine = context.Start.Line,
                 Depth = _withStack.Count + 1,
             };
-            VBAParser.ImplicitCallStmt_InStmtContext ics = context.implicitCallStmt_InStmt();
+            Generated.VBAParser.ImplicitCallStmt_InStmtContext ics = context.implicitCallStmt_InStmt();
             if (ics != null)
             {
                 withBlock.Expression = ics.GetText()?.Trim() ?? string.Empty;
@@ -832,7 +832,7 @@ namespace LanneVel.Core
             WithBlocks.Add(withBlock);
         }
 
-        public override void ExitWithStmt([NotNull] VBAParser.WithStmtContext context)
+        public override void ExitWithStmt([NotNull] Generated.VBAParser.WithStmtContext context)
         {
             // An unmatched exit leaves the stack empty and is ignored instead of throwing.
             if (_withStack.Count == 0) return;
@@ -841,7 +841,7 @@ namespace LanneVel.Core
             _withStack.Pop().EndLine = context.Stop?.Line ?? 0;
         }
 
-        public override void EnterDeclareStmt([NotNull] VBAParser.DeclareStmtContext context)
+        public override void EnterDeclareStmt([NotNull] Generated.VBAParser.DeclareStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             // The scope is switched so that parameters of the declaration are attributed to it.
@@ -875,12 +875,12 @@ namespace LanneVel.Core
             });
         }
 
-        public override void ExitDeclareStmt([NotNull] VBAParser.DeclareStmtContext context)
+        public override void ExitDeclareStmt([NotNull] Generated.VBAParser.DeclareStmtContext context)
         {
             currentScope = "Module";
         }
 
-        public override void EnterEventStmt([NotNull] VBAParser.EventStmtContext context)
+        public override void EnterEventStmt([NotNull] Generated.VBAParser.EventStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             // Event parameters get the event's name as scope through this switch.
@@ -896,12 +896,12 @@ namespace LanneVel.Core
             });
         }
 
-        public override void ExitEventStmt([NotNull] VBAParser.EventStmtContext context)
+        public override void ExitEventStmt([NotNull] Generated.VBAParser.EventStmtContext context)
         {
             currentScope = "Module";
         }
 
-        public override void EnterImplementsStmt([NotNull] VBAParser.ImplementsStmtContext context)
+        public override void EnterImplementsStmt([NotNull] Generated.VBAParser.ImplementsStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             Symbols.Add(new VBASymbolInfo
@@ -914,7 +914,7 @@ namespace LanneVel.Core
             });
         }
 
-        public override void EnterEnumerationStmt([NotNull] VBAParser.EnumerationStmtContext context)
+        public override void EnterEnumerationStmt([NotNull] Generated.VBAParser.EnumerationStmtContext context)
         {
             var name = context.ambiguousIdentifier()?.GetText() ?? "Unknown";
             // The enum name is held until the enum ends so that its constants can be typed and
@@ -931,12 +931,12 @@ namespace LanneVel.Core
             });
         }
 
-        public override void ExitEnumerationStmt([NotNull] VBAParser.EnumerationStmtContext context)
+        public override void ExitEnumerationStmt([NotNull] Generated.VBAParser.EnumerationStmtContext context)
         {
             _currentEnumName = string.Empty;
         }
 
-        public override void EnterEnumerationStmt_Constant([NotNull] VBAParser.EnumerationStmt_ConstantContext context)
+        public override void EnterEnumerationStmt_Constant([NotNull] Generated.VBAParser.EnumerationStmt_ConstantContext context)
         {
             // Constants outside an enum block are ignored.
             if (string.IsNullOrEmpty(_currentEnumName)) return;
@@ -954,7 +954,7 @@ namespace LanneVel.Core
             });
         }
 
-        private static string GetPropertyValueParameterType(VBAParser.ArgListContext argList)
+        private static string GetPropertyValueParameterType(Generated.VBAParser.ArgListContext argList)
         {
             var args = argList?.arg();
             // A property with no parameters yields an empty type.
@@ -963,7 +963,7 @@ namespace LanneVel.Core
             return lastArg.asTypeClause()?.type_()?.GetText() ?? TypeHintToTypeName(lastArg.typeHint()) ?? "Variant";
         }
 
-        private static string TypeHintToTypeName(VBAParser.TypeHintContext typeHint)
+        private static string TypeHintToTypeName(Generated.VBAParser.TypeHintContext typeHint)
         {
             // A missing hint gives null, so callers can fall back to "Variant" with "??".
             switch (typeHint?.GetText())
@@ -984,7 +984,7 @@ namespace LanneVel.Core
         /// </summary>
         private static readonly List<string> EmptyModifiers = new List<string>();
 
-        private List<string> GetVisibilityModifiers(VBAParser.VisibilityContext visibility)
+        private List<string> GetVisibilityModifiers(Generated.VBAParser.VisibilityContext visibility)
         {
             if (visibility == null) return EmptyModifiers;
 

@@ -13,6 +13,10 @@ namespace LanneVel.Core {
 		/// Zero so it can mean no host; a flags test against None is always true.
 		/// </summary>
 		None = 0,
+		/// <summary>
+		/// The VBA library itself, host-independent: its constants leave OriginHost at None.
+		/// </summary>
+		VBA = None,
 		Access = 1 << 0,
 		Excel = 1 << 1,
 		Word = 1 << 2,

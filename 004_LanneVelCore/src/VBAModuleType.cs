@@ -29,7 +29,12 @@ namespace LanneVel.Core {
 		/// <summary>
 		/// Module type could not be determined
 		/// </summary>
-		Unknown
+		Unknown,
+
+		/// <summary>
+		/// Access report code-behind module
+		/// </summary>
+		ReportModule
 
 	} //end enum
 

@@ -93,7 +93,7 @@ namespace LanneVel.SemanticAnalysis
                 var typesInThisModule = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
                 foreach (var symbol in module.Symbols)
                 {
-                    if (symbol.SymbolType == VBASymbolType.UserDefinedType)
+                    if (symbol.SymbolType == VBASymbolType.Type)
                     {
                         // A name already in the scope but not in typesInThisModule is always
                         // reported as a duplicate.
@@ -118,7 +118,7 @@ namespace LanneVel.SemanticAnalysis
                             moduleScope.SetTypeVisibility(symbol.Name, VBAVisibilityResolver.Resolve(symbol));
                         }
                     }
-                    else if (symbol.SymbolType == VBASymbolType.EnumDeclaration)
+                    else if (symbol.SymbolType == VBASymbolType.Enum)
                     {
                         // Enums get their visibility here, but their type is added in the next
                         // pass, once member values are evaluated.
@@ -139,7 +139,7 @@ namespace LanneVel.SemanticAnalysis
                     continue;
                 }
                 var moduleScope = projectScope.FindModule(module.Name);
-                foreach (var enumSymbol in module.Symbols.Where(s => s.SymbolType == VBASymbolType.EnumDeclaration))
+                foreach (var enumSymbol in module.Symbols.Where(s => s.SymbolType == VBASymbolType.Enum))
                 {
                     var memberSymbols = module.Symbols
                         .Where(s => s.SymbolType == VBASymbolType.EnumMember && s.Scope.Equals(enumSymbol.Name, StringComparison.OrdinalIgnoreCase))
@@ -247,8 +247,8 @@ namespace LanneVel.SemanticAnalysis
         private static bool IsClassLikeModule(VBAModuleType moduleType)
         {
             return moduleType == VBAModuleType.ClassModule
-                || moduleType == VBAModuleType.Document
-                || moduleType == VBAModuleType.UserForm;
+                || moduleType == VBAModuleType.DocumentModule
+                || moduleType == VBAModuleType.FormModule;
         }
 
         // An explicit literal becomes the member's own value; no explicit value falls back to
@@ -278,8 +278,8 @@ namespace LanneVel.SemanticAnalysis
             {
                 // Only module-scoped variables and constants are handled here, where the scope
                 // string is "Module".
-                if ((symbol.SymbolType != VBASymbolType.VariableDeclaration
-                        && symbol.SymbolType != VBASymbolType.ConstantDeclaration)
+                if ((symbol.SymbolType != VBASymbolType.Variable
+                        && symbol.SymbolType != VBASymbolType.Constant)
                     || !string.Equals(symbol.Scope, "Module", StringComparison.OrdinalIgnoreCase))
                 {
                     continue;
@@ -353,9 +353,9 @@ namespace LanneVel.SemanticAnalysis
         {
             switch (symbol.SymbolType)
             {
-                case VBASymbolType.SubDeclaration: return ProcedureKind.Sub;
-                case VBASymbolType.FunctionDeclaration: return ProcedureKind.Function;
-                case VBASymbolType.PropertyDeclaration:
+                case VBASymbolType.Sub: return ProcedureKind.Sub;
+                case VBASymbolType.Function: return ProcedureKind.Function;
+                case VBASymbolType.Property:
                     // Any PropertyKind other than Let or Set, including null, is treated as Get.
                     if (string.Equals(symbol.PropertyKind, "Let", StringComparison.OrdinalIgnoreCase))
                     {
@@ -374,7 +374,7 @@ namespace LanneVel.SemanticAnalysis
             // Parameters are matched by enclosing procedure name and line range. An EndLine of 0
             // or less means no upper bound.
             var parameterSymbols = module.Symbols
-                .Where(s => s.SymbolType == VBASymbolType.ParameterDeclaration
+                .Where(s => s.SymbolType == VBASymbolType.Parameter
                     && s.Scope.Equals(callable.Name, StringComparison.OrdinalIgnoreCase)
                     && s.Line >= callable.Line
                     && (callable.EndLine <= 0 || s.Line <= callable.EndLine))

@@ -2,6 +2,7 @@ using Antlr4.Runtime;
 using Antlr4.Runtime.Tree;
 using LanneVel.Core;
 using LanneVel.Core.Generated;
+using VBAParser = LanneVel.Core.Generated.VBAParser;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -1076,7 +1077,7 @@ namespace LanneVel.SemanticAnalysis
             {
                 // The project itself is searched before referenced projects; a module without its
                 // own class type gets one built from its name and kind.
-                return ownModule.AsType ?? new VBAClassType(ownModule.Name, _projectScope.Name, ownModule.ModuleType);
+                return ownModule.AsType ?? new VBAClassType(ownModule.Name, _projectScope.Name, ownModule.ModuleType, null);
             }
 
             foreach (VBAProjectScope referenced in _projectScope.ReferencedProjects)
@@ -1084,7 +1085,7 @@ namespace LanneVel.SemanticAnalysis
                 VBAModuleScope module = referenced.FindModule(name);
                 if (module != null)
                 {
-                    return module.AsType ?? new VBAClassType(module.Name, referenced.Name, module.ModuleType);
+                    return module.AsType ?? new VBAClassType(module.Name, referenced.Name, module.ModuleType, null);
                 }
             }
 

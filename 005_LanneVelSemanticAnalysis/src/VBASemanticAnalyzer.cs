@@ -119,7 +119,7 @@ namespace LanneVel.SemanticAnalysis
         {
             // Each call builds its own cache and analyzer, so nothing is shared between standalone
             // calls and no incremental reuse takes place.
-            var cache = new VBACodeCache(maxCacheSize: 5000);
+            var cache = new VBACodeCache();
             // Null source is stored as empty text so the module always exists and AnalyzeModule
             // can find it.
             cache.AddOrUpdateModule("StandaloneProject", moduleName, vbaCode ?? string.Empty);

@@ -25,7 +25,7 @@ namespace LanneVel.SemanticAnalysis
         {
             // The cache begins empty, so modules must be added to it before any project can be
             // analyzed.
-            return new VBASemanticAnalyzer(new VBACodeCache(maxCacheSize: 5000));
+            return new VBASemanticAnalyzer(new VBACodeCache());
         }
     }
 }

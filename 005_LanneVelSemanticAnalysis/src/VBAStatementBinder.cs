@@ -5,6 +5,7 @@ using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
 using LanneVel.Core;
 using LanneVel.Core.Generated;
+using VBAParser = LanneVel.Core.Generated.VBAParser;
 
 namespace LanneVel.SemanticAnalysis
 {

@@ -23,10 +23,10 @@ namespace LanneVel.SemanticAnalysis
 
         /// <summary>
         /// Returns true when the value behaves late-bound or otherwise unverifiable for the
-        /// purpose of static checks (Object or Unknown).
+        /// purpose of static checks (Object, Variant or Unknown).
         /// </summary>
         public virtual bool IsLateBoundOrUnverifiable =>
-            IsUnknown || (Kind == VBATypeKind.Primitive && Name.Equals("Object", StringComparison.OrdinalIgnoreCase));
+            IsUnknown || (Kind == VBATypeKind.Primitive && (Name.Equals("Object", StringComparison.OrdinalIgnoreCase) || Name.Equals("Variant", StringComparison.OrdinalIgnoreCase)));
 
         public virtual bool Equals(VBAType other)
         {

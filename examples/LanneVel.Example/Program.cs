@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using LanneVel.Core;
+using LanneVel.SemanticAnalysis;
 
 namespace LanneVel.Example
 {
@@ -74,6 +75,12 @@ namespace LanneVel.Example
             Console.WriteLine($"-- TODO comments: {todos.Count}");
             foreach (var todo in todos)
                 Console.WriteLine("   " + todo);
+
+            var project = VBASemanticAnalyzerFactory.CreateForCache(cache).AnalyzeProject(ProjectName);
+            Console.WriteLine($"-- diagnostics: {project.AllDiagnostics.Count()}");
+            foreach (var entry in project.Modules)
+                foreach (var d in entry.Value.Diagnostics)
+                    Console.WriteLine($"   {entry.Key} ({d.Line},{d.Column}) {d.Code} {d.Severity}: {d.Message}");
             return 0;
         }
 

@@ -18,6 +18,6 @@ Private Sub UserForm_Initialize()
     Dim buyer As Customer
     Set buyer = New Customer
     buyer.Name = "Contoso"
-    Me.Caption = buyer.Name & " " & Format(Date, "yyyy-mm-dd")
+    Debug.Print buyer.Name & " " & Format(Date, "yyyy-mm-dd")
     ShowTotal
 End Sub

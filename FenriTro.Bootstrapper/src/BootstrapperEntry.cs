@@ -17,8 +17,9 @@ namespace FenriTro.Bootstrapper
     public static class BootstrapperEntry
     {
         /// <summary>
-        /// Connects the host adapter to the application's VBE, starts the event translator on the
-        /// calling (host) thread's context and marks this version as stable.
+        /// Connects the host adapter to the application's VBE, loads its modules into the language
+        /// engine's code cache, starts the event translator on the calling (host) thread's context
+        /// and marks this version as stable.
         /// </summary>
         public static IDisposable Start(object application, ILogger logger)
         {
@@ -36,11 +37,14 @@ namespace FenriTro.Bootstrapper
             translator.VbeOpened += (s, e) => logger.Log(LogLevel.Info, $"VBE opened (hwnd=0x{e.MainWindowHandle.ToInt64():X}).");
             translator.VbeClosed += (s, e) => logger.Log(LogLevel.Info, "VBE closed.");
             translator.ActiveComponentChanged += (s, e) => logger.Log(LogLevel.Info, $"Active component: {e.ProjectId}.{e.ModuleName}");
+            var codeCache = new CodeCacheSync(adapter, logger);
+            codeCache.LoadAll();
+            codeCache.Attach(translator);
             translator.StartListening();
 
             new RollbackManager(logger).MarkCurrentAsStable();
             logger.Log(LogLevel.Info, $"FenriTro started for {adapter.HostType}.");
-            return new AddinSession(logger, leakTracker, beepInterceptor, adapter, translator);
+            return new AddinSession(logger, leakTracker, beepInterceptor, adapter, translator, codeCache);
         }
 
         public static void Stop(IDisposable instance)
@@ -74,7 +78,7 @@ namespace FenriTro.Bootstrapper
         }
 
         /// <summary>What Start set going; disposing it stops them in reverse order.</summary>
-        private sealed class AddinSession : IDisposable
+        internal sealed class AddinSession : IDisposable
         {
             private readonly ILogger _logger;
             private readonly LeakTracker _leakTracker;
@@ -83,8 +87,12 @@ namespace FenriTro.Bootstrapper
             private readonly IHostEventTranslator _translator;
             private bool _disposed;
 
-            public AddinSession(ILogger logger, LeakTracker leakTracker, IBeepInterceptor beepInterceptor, IHostAdapter adapter, IHostEventTranslator translator)
+            /// <summary>The language engine's view of the host's modules.</summary>
+            public CodeCacheSync CodeCache { get; }
+
+            public AddinSession(ILogger logger, LeakTracker leakTracker, IBeepInterceptor beepInterceptor, IHostAdapter adapter, IHostEventTranslator translator, CodeCacheSync codeCache)
             {
+                CodeCache = codeCache;
                 _logger = logger;
                 _leakTracker = leakTracker;
                 _beepInterceptor = beepInterceptor;

@@ -59,8 +59,14 @@ namespace FenriTro.HostExample
             module.CodePane.Show();
             loop.Pump(PollWait);
 
-            Console.WriteLine("User: edits a line and inserts a procedure in Module1");
-            module.ReplaceLine(module.CountOfLines, "End Sub ' shown in the Immediate window");
+            var line = Enumerable.Range(1, module.CountOfLines).First(n => module.Lines(n, 1).Trim().StartsWith("total = "));
+            var text = module.Lines(line, 1);
+            Console.WriteLine($"User: mistypes a variable on line {line} of Module1");
+            module.ReplaceLine(line, text.Replace("total = ", "totl = "));
+            loop.Pump(PollWait);
+
+            Console.WriteLine("User: corrects it and adds a procedure to Module1");
+            module.ReplaceLine(line, text);
             module.InsertLines(module.CountOfLines + 1, "\r\nPublic Sub Reset()\r\n    Debug.Print \"reset\"\r\nEnd Sub");
             loop.Pump(PollWait);
 

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using FenriTro.Bootstrapper;
 using FenriTro.ComShim;
 using VbeStandIn;
 using Xunit;
@@ -54,6 +56,44 @@ namespace FenriTro.Tests
                 addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
                 Assert.False(addin.IsBootstrapperRunning);
                 Assert.False(addin.IsConnected);
+            });
+        }
+    }
+
+    [Collection(nameof(AddinConnect))]
+    public class AddinLanguageEngineTests
+    {
+        [Fact]
+        public void EditOfTheActiveModule_ReachesTheCodeCache_AndItsDiagnosticIsLogged()
+        {
+            MessageLoop.RunOnStaThread(loop =>
+            {
+                using var log = new AddinLog();
+                var vbe = StandIn.CreateVbe();
+                vbe.MainWindow.Visible = true;
+                var module = vbe.VBProjects.Item(1).VBComponents.Item("Module1").CodeModule;
+                module.CodePane.Show();
+                var addin = new AddinConnect();
+                Array custom = Array.Empty<object>();
+                addin.OnConnection(vbe, ext_ConnectMode.ext_cm_AfterStartup, new AddIn("FenriTro.AddIn"), ref custom);
+                try
+                {
+                    loop.Pump(TimeSpan.FromSeconds(1.2));
+                    module.InsertLines(4, "    count = 1");
+                    var deadline = DateTime.UtcNow.AddSeconds(10);
+                    while (!log.ReadNew().Contains("SA0001") && DateTime.UtcNow < deadline)
+                    {
+                        loop.Pump(TimeSpan.FromMilliseconds(200));
+                    }
+
+                    var session = (BootstrapperEntry.AddinSession)typeof(AddinConnect).GetField("_bootstrapper", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(addin);
+                    Assert.Equal(module.Lines(1, module.CountOfLines), session.CodeCache.Cache.GetModule("VBAProject", "Module1")!.SourceCode);
+                    Assert.Contains("Diagnostic VBAProject.Module1(4,4) SA0001_UndeclaredVariable: Variable 'count' is not declared.", log.ReadNew());
+                }
+                finally
+                {
+                    addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+                }
             });
         }
     }

@@ -1,0 +1,107 @@
+using System;
+using FenriTro.Diagnostics;
+using FenriTro.HostIntegration;
+using FenriTro.WorkspaceModel;
+using LanneVel.Core;
+using LanneVel.SemanticAnalysis;
+
+namespace FenriTro.Bootstrapper
+{
+    /// <summary>
+    /// Keeps one VBACodeCache in step with the host's modules through the event translator, and
+    /// logs the diagnostics of a project after each change to it.
+    /// </summary>
+    internal sealed class CodeCacheSync
+    {
+        private readonly IHostAdapter _adapter;
+        private readonly ILogger _logger;
+        private readonly VBASemanticAnalyzer _analyzer;
+
+        public CodeCacheSync(IHostAdapter adapter, ILogger logger)
+        {
+            _adapter = adapter;
+            _logger = logger;
+            _analyzer = VBASemanticAnalyzerFactory.CreateForCache(Cache);
+        }
+
+        public VBACodeCache Cache { get; } = new VBACodeCache();
+
+        /// <summary>Loads every readable project, then marks the add-in projects' modules as add-in modules.</summary>
+        public void LoadAll()
+        {
+            foreach (var projectId in _adapter.GetProjectIds())
+            {
+                LoadProject(projectId);
+            }
+
+            foreach (var snapshot in _adapter.GetAddInModuleSnapshots())
+            {
+                Cache.AddOrUpdateModule(snapshot.ProjectId, snapshot.ModuleName, snapshot.Content, MapModuleType(snapshot.ModuleKind), isFromAddin: true, forceFullParse: true);
+            }
+        }
+
+        public void Attach(IHostEventTranslator translator)
+        {
+            translator.ProjectAdded += (s, e) => LoadProject(e.ProjectId);
+            translator.ProjectRemoved += (s, e) => Cache.RemoveProject(e.ProjectId);
+            translator.ModuleRemoved += (s, e) =>
+            {
+                Cache.RemoveModule(e.ProjectId, e.ModuleName);
+                Analyse(e.ProjectId);
+            };
+            translator.ModuleChanged += (s, e) =>
+            {
+                var snapshot = e.Snapshot ?? _adapter.GetModuleSnapshot(e.ProjectId, e.ModuleName);
+                if (snapshot != null)
+                {
+                    Update(snapshot);
+                    Analyse(e.ProjectId);
+                }
+            };
+        }
+
+        private void LoadProject(string projectId)
+        {
+            foreach (var snapshot in _adapter.GetModuleSnapshots(projectId))
+            {
+                Update(snapshot);
+            }
+
+            Analyse(projectId);
+        }
+
+        /// <summary>A full parse, since statement binding skips a tree left stale by an incremental one.</summary>
+        private void Update(IDocumentSnapshot snapshot)
+        {
+            Cache.AddOrUpdateModule(snapshot.ProjectId, snapshot.ModuleName, snapshot.Content, MapModuleType(snapshot.ModuleKind), forceFullParse: true);
+        }
+
+        private void Analyse(string projectId)
+        {
+            if (Cache.GetProject(projectId) == null)
+            {
+                return;
+            }
+
+            var count = 0;
+            foreach (var module in _analyzer.AnalyzeProject(projectId).Modules)
+            {
+                foreach (var diagnostic in module.Value.Diagnostics)
+                {
+                    count++;
+                    _logger.Log(LogLevel.Info, $"Diagnostic {projectId}.{module.Key}({diagnostic.Line},{diagnostic.Column}) {diagnostic.Code}: {diagnostic.Message}");
+                }
+            }
+
+            _logger.Log(LogLevel.Info, $"Analysed {projectId}: {count} diagnostic(s).");
+        }
+
+        private static VBAModuleType MapModuleType(ModuleKind kind) => kind switch
+        {
+            ModuleKind.Class => VBAModuleType.ClassModule,
+            ModuleKind.UserForm => VBAModuleType.FormModule,
+            ModuleKind.Document => VBAModuleType.DocumentModule,
+            _ => VBAModuleType.StandardModule,
+        };
+    }
+}

@@ -143,13 +143,13 @@ namespace LanneVel.Core
             var tokenContexts = _parser.GetTokenContexts(parseResult);
             VBATokenContext? currentToken = null;
 
-            // First, try to find a token that exactly contains the position
+            // First, find a token that exactly contains the position; token columns are 0-based
             foreach (var ctx in tokenContexts)
             {
                 // The end bound is exclusive here, so a token only matches when the cursor is on
                 // one of its own characters. This pass runs first so that a token starting at the
                 // cursor is preferred over a token ending at the cursor.
-                if (ctx.Line == line && ctx.Column <= column && column < ctx.Column + ctx.Text.Length)
+                if (ctx.Line == line && ctx.Column <= column - 1 && column - 1 < ctx.Column + ctx.Text.Length)
                 {
                     currentToken = ctx;
                     break;
@@ -162,7 +162,7 @@ namespace LanneVel.Core
                 foreach (var ctx in tokenContexts)
                 {
                     // Check if position is within or directly after the token
-                    if (ctx.Line == line && ctx.Column <= column && column <= ctx.Column + ctx.Text.Length)
+                    if (ctx.Line == line && ctx.Column <= column - 1 && column - 1 <= ctx.Column + ctx.Text.Length)
                     {
                         currentToken = ctx;
                         break;
@@ -809,7 +809,7 @@ namespace LanneVel.Core
             }
 
             if ((symbol.SymbolType == VBASymbolType.Function
-                    || (symbol.SymbolType == VBASymbolType.Property && symbol.Documentation == "Get"))
+                    || (symbol.SymbolType == VBASymbolType.Property && symbol.PropertyKind == "Get"))
                 && !string.IsNullOrEmpty(symbol.DataType))
             {
                 sb.Append("\nReturns: ");
@@ -1419,7 +1419,12 @@ namespace LanneVel.Core
                     return wildcardHover;
                 }
 
-                return null;
+                // A user Enum qualifier has no class type; the enum branch below resolves it.
+                if (!lookupSymbols.Any(s => s.SymbolType == VBASymbolType.Enum
+                    && s.Name.Equals(qualifier, StringComparison.OrdinalIgnoreCase)))
+                {
+                    return null;
+                }
             }
 
             // --- Class module method/property resolution ---

@@ -17,7 +17,7 @@ namespace LanneVel.Example
         {
             if (args.Length != 4 || !int.TryParse(args[2], out var line) || !int.TryParse(args[3], out var column))
             {
-                Console.Error.WriteLine("usage: mono LanneVel.Example.exe <folder> <module> <line> <column>");
+                Console.Error.WriteLine("usage: mono LanneVel.Example.exe <folder> <module> <line> <column> (line and column 1-based)");
                 return 2;
             }
 
@@ -58,7 +58,8 @@ namespace LanneVel.Example
                 ? "-- signature help: <none>"
                 : $"-- signature help: {signature.FunctionName}({string.Join(", ", signature.Parameters.Select(p => $"{string.Join(" ", p.Modifiers)} {p.Name} As {p.Type}".Trim()))}) As {signature.ReturnType}, active parameter {signature.ActiveParameterIndex}");
 
-            var word = cache.GetContextAtPosition(ProjectName, module.Name, line, column)?.Text;
+            // The services above take 1-based columns; the cache's tokens have 0-based ones.
+            var word = cache.GetContextAtPosition(ProjectName, module.Name, line, column - 1)?.Text;
             Console.WriteLine($"-- word: {word ?? "<none>"}");
             if (!string.IsNullOrWhiteSpace(word))
             {

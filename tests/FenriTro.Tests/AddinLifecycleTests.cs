@@ -78,13 +78,9 @@ namespace FenriTro.Tests
                 addin.OnConnection(vbe, ext_ConnectMode.ext_cm_AfterStartup, new AddIn("FenriTro.AddIn"), ref custom);
                 try
                 {
-                    loop.Pump(TimeSpan.FromSeconds(1.2));
+                    loop.PumpUntil(() => log.ReadNew().Contains("Initial VBE state"));
                     module.InsertLines(4, "    count = 1");
-                    var deadline = DateTime.UtcNow.AddSeconds(10);
-                    while (!log.ReadNew().Contains("SA0001") && DateTime.UtcNow < deadline)
-                    {
-                        loop.Pump(TimeSpan.FromMilliseconds(200));
-                    }
+                    loop.PumpUntil(() => log.ReadNew().Contains("SA0001"));
 
                     var session = (BootstrapperEntry.AddinSession)typeof(AddinConnect).GetField("_bootstrapper", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(addin);
                     Assert.Equal(module.Lines(1, module.CountOfLines), session.CodeCache.Cache.GetModule("VBAProject", "Module1")!.SourceCode);

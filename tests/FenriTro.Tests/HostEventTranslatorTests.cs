@@ -51,16 +51,17 @@ namespace FenriTro.Tests
 
                 vbe.MainWindow.Visible = true;
                 module.CodePane.Show();
+                loop.PumpUntil(() => events.Contains("ActiveComponentChanged VBAProject.Module1"));
                 loop.Pump(Ticks);
                 module.InsertLines(1, "' edited");
-                loop.Pump(Ticks);
+                loop.PumpUntil(() => events.Exists(e => e.StartsWith("ModuleChanged VBAProject.Module1")));
                 var book = vbe.VBProjects.Add("Book2");
                 book.VBComponents.Add(ComponentType.StdModule);
                 project.VBComponents.Remove(project.VBComponents.Item("Class1"));
-                loop.Pump(Ticks);
+                loop.PumpUntil(() => events.Contains("ModuleRemoved VBAProject.Class1") && events.Contains("ModuleChanged Book2.Module1"));
                 vbe.VBProjects.Remove(book);
                 vbe.MainWindow.Visible = false;
-                loop.Pump(Ticks);
+                loop.PumpUntil(() => events.Contains("VbeClosed"));
 
                 Assert.Equal("VbeOpened " + vbe.MainWindow.HWnd, events[0]);
                 Assert.Equal("ActiveComponentChanged VBAProject.Module1", events[1]);
@@ -80,13 +81,15 @@ namespace FenriTro.Tests
                 var components = vbe.VBProjects.Item(1).VBComponents;
                 vbe.MainWindow.Visible = true;
                 components.Item("Module1").CodeModule.CodePane.Show();
+                loop.PumpUntil(() => events.Contains("ActiveComponentChanged VBAProject.Module1"));
                 loop.Pump(Ticks);
                 components.Item("Class1").CodeModule.CodePane.Show();
+                loop.PumpUntil(() => events.Contains("ActiveComponentChanged VBAProject.Class1"));
                 loop.Pump(Ticks);
                 Assert.DoesNotContain(events, e => e.StartsWith("ModuleChanged"));
 
                 components.Item("Class1").CodeModule.InsertLines(2, "Private mName As String");
-                loop.Pump(Ticks);
+                loop.PumpUntil(() => events.Exists(e => e.StartsWith("ModuleChanged")));
                 Assert.Equal("ModuleChanged VBAProject.Class1 40", Assert.Single(events, e => e.StartsWith("ModuleChanged")));
             });
         }

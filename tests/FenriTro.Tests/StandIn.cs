@@ -1,3 +1,4 @@
+using System;
 using VbeStandIn;
 
 namespace FenriTro.Tests
@@ -31,6 +32,16 @@ namespace FenriTro.Tests
             tools.Type = 2;
             tools.VBComponents.Add(ComponentType.StdModule).CodeModule.InsertLines(1, "Sub Tool()\r\nEnd Sub");
             return vbe;
+        }
+
+        /// <summary>Pumps the loop until the condition holds, for ten seconds at most.</summary>
+        public static void PumpUntil(this MessageLoop loop, Func<bool> done)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(10);
+            while (!done() && DateTime.UtcNow < deadline)
+            {
+                loop.Pump(TimeSpan.FromMilliseconds(50));
+            }
         }
     }
 }

@@ -26,17 +26,20 @@ namespace FenriTro.Bootstrapper
 
         public VBACodeCache Cache { get; } = new VBACodeCache();
 
-        /// <summary>Loads every readable project, then marks the add-in projects' modules as add-in modules.</summary>
+        /// <summary>
+        /// Loads the add-in projects' modules first, as add-in modules, since an unchanged module is
+        /// not stored again; then every readable project.
+        /// </summary>
         public void LoadAll()
         {
+            foreach (var snapshot in _adapter.GetAddInModuleSnapshots())
+            {
+                Update(snapshot, isFromAddin: true);
+            }
+
             foreach (var projectId in _adapter.GetProjectIds())
             {
                 LoadProject(projectId);
-            }
-
-            foreach (var snapshot in _adapter.GetAddInModuleSnapshots())
-            {
-                Cache.AddOrUpdateModule(snapshot.ProjectId, snapshot.ModuleName, snapshot.Content, MapModuleType(snapshot.ModuleKind), isFromAddin: true, forceFullParse: true);
             }
         }
 
@@ -51,10 +54,10 @@ namespace FenriTro.Bootstrapper
             };
             translator.ModuleChanged += (s, e) =>
             {
+                // A module just loaded with its new project comes back unchanged: no new analysis.
                 var snapshot = e.Snapshot ?? _adapter.GetModuleSnapshot(e.ProjectId, e.ModuleName);
-                if (snapshot != null)
+                if (snapshot != null && Update(snapshot))
                 {
-                    Update(snapshot);
                     Analyse(e.ProjectId);
                 }
             };
@@ -70,10 +73,14 @@ namespace FenriTro.Bootstrapper
             Analyse(projectId);
         }
 
-        /// <summary>A full parse, since statement binding skips a tree left stale by an incremental one.</summary>
-        private void Update(IDocumentSnapshot snapshot)
+        /// <summary>
+        /// A full parse, since statement binding skips a tree left stale by an incremental one.
+        /// Returns false when the text was unchanged, so the cache kept its entry.
+        /// </summary>
+        private bool Update(IDocumentSnapshot snapshot, bool isFromAddin = false)
         {
-            Cache.AddOrUpdateModule(snapshot.ProjectId, snapshot.ModuleName, snapshot.Content, MapModuleType(snapshot.ModuleKind), forceFullParse: true);
+            var before = Cache.GetModule(snapshot.ProjectId, snapshot.ModuleName);
+            return Cache.AddOrUpdateModule(snapshot.ProjectId, snapshot.ModuleName, snapshot.Content, MapModuleType(snapshot.ModuleKind), isFromAddin, forceFullParse: true) != before;
         }
 
         private void Analyse(string projectId)

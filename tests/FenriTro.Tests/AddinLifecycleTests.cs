@@ -85,6 +85,7 @@ namespace FenriTro.Tests
                     var session = (BootstrapperEntry.AddinSession)typeof(AddinConnect).GetField("_bootstrapper", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(addin);
                     Assert.Equal(module.Lines(1, module.CountOfLines), session.CodeCache.Cache.GetModule("VBAProject", "Module1")!.SourceCode);
                     Assert.Contains("Diagnostic VBAProject.Module1(4,4) SA0001_UndeclaredVariable: Variable 'count' is not declared.", log.ReadNew());
+                    Assert.True(session.CodeCache.Cache.GetModule("Tools", "Module1")!.IsFromAddin);
                 }
                 finally
                 {

@@ -46,6 +46,8 @@ namespace FenriTro.HostIntegration
 
         private Dictionary<string, ModuleState> _knownModules;
 
+        private HashSet<string> _knownProjectIds;
+
         private bool _snapshotTaken;
 
         private bool _vbeWasVisible;
@@ -71,6 +73,7 @@ namespace FenriTro.HostIntegration
             _logger = logger;
             _staContext = staContext;
             _knownModules = new Dictionary<string, ModuleState>(StringComparer.OrdinalIgnoreCase);
+            _knownProjectIds = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             // One cached delegate, so each Post does not allocate a new closure.
             _postCallback = _ => ExecutePollWork();
         }
@@ -234,14 +237,7 @@ namespace FenriTro.HostIntegration
                 // Project and module discovery in one enumeration.
                 IReadOnlyList<string> projectIds = _adapter.GetProjectIds();
 
-                // Project ids are rebuilt from known modules, so a project with no modules is
-                // never remembered and is reported as added again on every poll.
-                HashSet<string> removedIndicator = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-                foreach (ModuleState oldModule in _knownModules.Values)
-                {
-                    removedIndicator.Add(oldModule.ProjectId);
-                }
-
+                HashSet<string> removedIndicator = _knownProjectIds;
                 HashSet<string> projectIdSet = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 Dictionary<string, ModuleState> currentModules = new Dictionary<string, ModuleState>(StringComparer.OrdinalIgnoreCase);
 
@@ -311,6 +307,7 @@ namespace FenriTro.HostIntegration
                 }
 
                 _knownModules = currentModules;
+                _knownProjectIds = projectIdSet;
 
                 // VBE visibility and active component.
                 bool vbeIsVisible = _adapter.IsVbeWindowVisible();
@@ -347,9 +344,16 @@ namespace FenriTro.HostIntegration
 
                 if (activeComponentChanged)
                 {
+                    // The previous active module is compared with its stored hash first, so an
+                    // edit made just before the switch is still reported.
+                    if (_lastActiveComponentId != null)
+                    {
+                        CheckActiveModuleContent(_lastActiveComponentId);
+                    }
+
                     _lastActiveComponentId = activeComponentId;
-                    // Zero clears the baseline: the next unchanged tick hashes the new module and
-                    // stores that hash without raising an event.
+                    // Zero clears the baseline: the content check below hashes the new module at
+                    // once and stores that hash without raising an event.
                     _activeModuleContentHash = 0;
                     _idleTicks = 0;
 
@@ -365,60 +369,13 @@ namespace FenriTro.HostIntegration
                     }
                 }
 
-                // A switch polls fast at once and skips the content check until the next tick.
-                if (activeComponentChanged)
-                {
-                    UpdatePollInterval(MinActivePollIntervalMs);
-                    return;
-                }
-
                 if (activeComponentId == null)
                 {
                     UpdatePollInterval(MaxIdlePollIntervalMs);
                     return;
                 }
 
-                try
-                {
-                    int dotIndex = activeComponentId.LastIndexOf('.');
-                    if (dotIndex <= 0)
-                    {
-                        return;
-                    }
-
-                    string projectId = activeComponentId.Substring(0, dotIndex);
-                    string moduleName = activeComponentId.Substring(dotIndex + 1);
-
-                    IDocumentSnapshot snapshot = _adapter.GetModuleSnapshot(projectId, moduleName);
-                    if (snapshot == null)
-                    {
-                        return;
-                    }
-
-                    int contentHash = ComputeStableHash(snapshot.Content);
-                    if (contentHash != _activeModuleContentHash)
-                    {
-                        bool hadBaseline = _activeModuleContentHash != 0;
-                        _activeModuleContentHash = contentHash;
-                        string entryKey = activeComponentId;
-                        if (_knownModules.TryGetValue(entryKey, out ModuleState existing))
-                        {
-                            // Keeps the stored hash in step so the module loop carries the latest
-                            // value forward.
-                            _knownModules[entryKey] = new ModuleState(existing.ProjectId, existing.ModuleName, contentHash);
-                        }
-
-                        if (!activeComponentChanged && hadBaseline)
-                        {
-                            RaiseModuleChanged(projectId, moduleName, snapshot);
-                        }
-                    }
-                }
-                catch (Exception ex)
-                {
-                    _logger?.Log(LogLevel.Warning,
-                        "Failed to check active module content: " + ex.Message, ex);
-                }
+                CheckActiveModuleContent(activeComponentId);
 
                 // Always false here since hidden returned earlier; only the idle counter decides
                 // below.
@@ -434,6 +391,55 @@ namespace FenriTro.HostIntegration
                 // 2000 ms.
                 int targetInterval = _idleTicks >= IdleTicksBeforeSlowPoll ? MaxIdlePollIntervalMs : MinActivePollIntervalMs;
                 UpdatePollInterval(targetInterval);
+            }
+        }
+
+        /// <summary>
+        /// Hashes the module's content and raises ModuleChanged when it differs from the stored
+        /// hash; with no stored hash (zero) the hash becomes the baseline without an event.
+        /// </summary>
+        private void CheckActiveModuleContent(string activeComponentId)
+        {
+            try
+            {
+                int dotIndex = activeComponentId.LastIndexOf('.');
+                if (dotIndex <= 0)
+                {
+                    return;
+                }
+
+                string projectId = activeComponentId.Substring(0, dotIndex);
+                string moduleName = activeComponentId.Substring(dotIndex + 1);
+
+                IDocumentSnapshot snapshot = _adapter.GetModuleSnapshot(projectId, moduleName);
+                if (snapshot == null)
+                {
+                    return;
+                }
+
+                int contentHash = ComputeStableHash(snapshot.Content);
+                if (contentHash != _activeModuleContentHash)
+                {
+                    bool hadBaseline = _activeModuleContentHash != 0;
+                    _activeModuleContentHash = contentHash;
+                    string entryKey = activeComponentId;
+                    if (_knownModules.TryGetValue(entryKey, out ModuleState existing))
+                    {
+                        // Keeps the stored hash in step so the module loop carries the latest
+                        // value forward.
+                        _knownModules[entryKey] = new ModuleState(existing.ProjectId, existing.ModuleName, contentHash);
+                    }
+
+                    if (hadBaseline)
+                    {
+                        RaiseModuleChanged(projectId, moduleName, snapshot);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _logger?.Log(LogLevel.Warning,
+                    "Failed to check active module content: " + ex.Message, ex);
             }
         }
 
@@ -460,6 +466,7 @@ namespace FenriTro.HostIntegration
 
                 _snapshotDisconnectedLogged = false;
                 _knownModules.Clear();
+                _knownProjectIds.Clear();
                 // Reset before the reads so a failed read leaves a blank baseline, not state from
                 // an earlier session.
                 _vbeWasVisible = false;
@@ -501,6 +508,7 @@ namespace FenriTro.HostIntegration
                     IReadOnlyList<string> projectIds = _adapter.GetProjectIds();
                     foreach (string projectId in projectIds)
                     {
+                        _knownProjectIds.Add(projectId);
                         try
                         {
                             IReadOnlyList<string> moduleNames = _adapter.GetModuleNames(projectId);

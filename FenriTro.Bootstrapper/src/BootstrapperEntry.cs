@@ -53,21 +53,22 @@ namespace FenriTro.Bootstrapper
         }
 
         /// <summary>
-        /// The VBE itself connects directly; an Office application is told by its Name.
+        /// The VBE itself, known by its VBProjects, connects directly; an Office application is
+        /// told by its Name.
         /// </summary>
         private static IHostAdapter CreateAdapter(object application, IComGuard comGuard, ILeakTracker leakTracker, ILogger logger, IBeepInterceptor beepInterceptor)
         {
-            string name;
             try
             {
-                application.GetType().InvokeMember("VBE", BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetProperty, null, application, null);
-                name = Convert.ToString(application.GetType().InvokeMember("Name", BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetProperty, null, application, null));
+                application.GetType().InvokeMember("VBProjects", BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetProperty, null, application, null);
+                return new VbeDirectHostAdapter(comGuard, leakTracker, logger, beepInterceptor);
             }
             catch (Exception ex) when (ex is MissingMemberException || ex is TargetInvocationException || ex is System.Runtime.InteropServices.COMException)
             {
-                return new VbeDirectHostAdapter(comGuard, leakTracker, logger, beepInterceptor);
+                // Not the VBE: an Office application, told by its Name below.
             }
 
+            string name = Convert.ToString(application.GetType().InvokeMember("Name", BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetProperty, null, application, null));
             if (name.IndexOf("Excel", StringComparison.OrdinalIgnoreCase) >= 0)
                 return new ExcelHostAdapter(comGuard, leakTracker, logger, beepInterceptor);
             if (name.IndexOf("Access", StringComparison.OrdinalIgnoreCase) >= 0)

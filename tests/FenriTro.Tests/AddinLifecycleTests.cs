@@ -58,6 +58,31 @@ namespace FenriTro.Tests
                 Assert.False(addin.IsConnected);
             });
         }
+
+        [Fact]
+        public void ExcelRefusingItsVbe_GetsTheExcelAdapter_WhoseErrorIsLogged()
+        {
+            MessageLoop.RunOnStaThread(loop =>
+            {
+                using var log = new AddinLog();
+                var addin = new AddinConnect();
+                Array custom = Array.Empty<object>();
+
+                addin.OnConnection(new RefusingExcel(), ext_ConnectMode.ext_cm_AfterStartup, new AddIn("FenriTro.AddIn"), ref custom);
+                addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+
+                Assert.StartsWith("Failed to extract VBE from Excel.Application.", addin.LastBootstrapError);
+                Assert.Contains("FenriTro bootstrapper failed: Failed to extract VBE from Excel.Application.", log.ReadNew());
+            });
+        }
+
+        /// <summary>Excel with trust access to the VBA project object model turned off.</summary>
+        public sealed class RefusingExcel
+        {
+            public string Name => "Microsoft Excel";
+
+            public object VBE => throw new System.Runtime.InteropServices.COMException("Programmatic access to Visual Basic Project is not trusted");
+        }
     }
 
     [Collection(nameof(AddinConnect))]

@@ -54,7 +54,11 @@ namespace FenriTro.Tests
                 Assert.Equal(edited, adapter.GetModuleSnapshot("VBAProject", "Module1")!.Content);
 
                 adapter.WriteModuleContent("VBAProject", "Module1", "");
-                Assert.Equal(0, vbe.VBProjects.Item(1).VBComponents.Item("Module1").CodeModule.CountOfLines);
+                var module = vbe.VBProjects.Item(1).VBComponents.Item("Module1").CodeModule;
+                Assert.Equal(0, module.CountOfLines);
+                module.InsertLines(1, "");
+                adapter.WriteModuleContent("VBAProject", "Module1", "Option Explicit");
+                Assert.Equal((1, "Option Explicit"), (module.CountOfLines, module.Lines(1, 1)));
 
                 Assert.Throws<ComAccessException>(() => adapter.WriteModuleContent("Locked", "Module1", "x"));
                 Assert.Throws<ComAccessException>(() => adapter.WriteModuleContent("VBAProject", "Nope", "x"));

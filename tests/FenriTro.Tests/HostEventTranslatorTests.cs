@@ -93,5 +93,45 @@ namespace FenriTro.Tests
                 Assert.Equal("ModuleChanged VBAProject.Class1 40", Assert.Single(events, e => e.StartsWith("ModuleChanged")));
             });
         }
+
+        [Fact]
+        public void AProjectWithNoModules_IsAddedOnceAndRemoved()
+        {
+            Listen((vbe, loop, events) =>
+            {
+                var empty = vbe.VBProjects.Add("Empty");
+                loop.PumpUntil(() => events.Contains("ProjectAdded Empty"));
+                loop.Pump(Ticks);
+                vbe.VBProjects.Remove(empty);
+                loop.PumpUntil(() => events.Contains("ProjectRemoved Empty"));
+
+                Assert.Equal(new[] { "ProjectAdded Empty", "ProjectRemoved Empty" }, events);
+            });
+        }
+
+        [Fact]
+        public void ChangesJustBeforeAndAfterASwitch_RaiseModuleChanged()
+        {
+            Listen((vbe, loop, events) =>
+            {
+                var components = vbe.VBProjects.Item(1).VBComponents;
+                vbe.MainWindow.Visible = true;
+                components.Item("Module1").CodeModule.CodePane.Show();
+                loop.PumpUntil(() => events.Contains("ActiveComponentChanged VBAProject.Module1"));
+                components.Item("Module1").CodeModule.InsertLines(1, "' a");
+                components.Item("Class1").CodeModule.CodePane.Show();
+                while (!events.Contains("ActiveComponentChanged VBAProject.Class1"))
+                {
+                    loop.Pump(TimeSpan.FromMilliseconds(1));
+                }
+
+                components.Item("Class1").CodeModule.InsertLines(1, "' b");
+                loop.PumpUntil(() => events.Exists(e => e.StartsWith("ModuleChanged VBAProject.Class1")));
+
+                Assert.Equal(
+                    new[] { $"ModuleChanged VBAProject.Module1 {StandIn.Module1.Length + 5}", "ModuleChanged VBAProject.Class1 20" },
+                    events.FindAll(e => e.StartsWith("ModuleChanged")));
+            });
+        }
     }
 }

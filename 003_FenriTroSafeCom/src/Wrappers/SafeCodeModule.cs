@@ -117,7 +117,8 @@ namespace FenriTro.SafeCom.Wrappers
 
                     // Both texts are split the same way, so CR, LF and CRLF all compare as one
                     // break. A text that ends in a break gets an empty last element on both sides.
-                    string[] currentLines = SplitLines(currentCode);
+                    // A module of one blank line holds one empty line, not none.
+                    string[] currentLines = lineCount > 0 && string.IsNullOrEmpty(currentCode) ? new[] { string.Empty } : SplitLines(currentCode);
                     string[] newLines = SplitLines(content);
 
                     // Counts the leading lines that match exactly, compared ordinally, so case and

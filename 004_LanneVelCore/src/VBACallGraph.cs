@@ -37,7 +37,7 @@ namespace LanneVel.Core
 
     /// <summary>
     /// Builds a static call graph over <see cref="VBACodeCache"/>.
-    /// A Function/Sub/Property call site is an Identifier token in
+    /// A Function/Sub/Property call site is an Identifier (or keyword) token in
     /// <see cref="VBATokenContext"/> that is not preceded by a '.'
     /// member access and does not name a local of the enclosing callable.
     /// </summary>
@@ -202,7 +202,7 @@ namespace LanneVel.Core
                 // header (its name and parameter list) never yields a call site. When EndLine is
                 // unknown, endLine equals Line and the range is empty, so no children are found.
                 if (tok.Line <= owner.Line || tok.Line > endLine) continue;
-                if (tok.Category != VBATokenCategory.Identifier) continue;
+                if (tok.Category != VBATokenCategory.Identifier && tok.Category != VBATokenCategory.Keyword) continue; // Name, Text, ... are lexed as keywords
 
                 var prev = PreviousSignificantToken(tokenContexts, i);
                 if (prev.HasValue && prev.Value.Category == VBATokenCategory.Punctuation && prev.Value.Text == ".") continue; // member access, not an unqualified reference

@@ -395,6 +395,10 @@ namespace LanneVel.Core
                     if (token is IWritableToken writableToken)
                         writableToken.Line = token.Line + lineOffset;
                 }
+
+                // Fill has already recorded the lexer's errors with chunk-relative lines.
+                foreach (var error in lexerErrorListener.Errors)
+                    error.Line += lineOffset;
             }
 
             var parser = new Generated.VBAParser(tokenStream);

@@ -135,7 +135,9 @@ namespace LanneVel.Core
 
             foreach (var token in tokens)
             {
-                if (token.Category != VBATokenCategory.Identifier)
+                // Keywords that VBA lets a program declare as names (Name, Text, Date, ...) are
+                // lexed as keywords, so they are matched too.
+                if (token.Category != VBATokenCategory.Identifier && token.Category != VBATokenCategory.Keyword)
                     continue;
 
                 if (!string.Equals(token.Text, identifier, StringComparison.OrdinalIgnoreCase))

@@ -257,7 +257,7 @@ namespace LanneVel.Core
                 SymbolType = VBASymbolType.Property,
                 DataType = context.asTypeClause()?.type_()?.GetText() ?? string.Empty,
                 Line = context.Start.Line,
-                Column = context.Start.Column,
+                Column = (context.ambiguousIdentifier()?.Start ?? context.Start).Column,
                 Scope = "Module",
                 Modifiers = GetVisibilityModifiers(context.visibility())
             };
@@ -287,7 +287,7 @@ namespace LanneVel.Core
                 SymbolType = VBASymbolType.Property,
                 DataType = GetPropertyValueParameterType(context.argList()),
                 Line = context.Start.Line,
-                Column = context.Start.Column,
+                Column = (context.ambiguousIdentifier()?.Start ?? context.Start).Column,
                 Scope = "Module",
                 Modifiers = GetVisibilityModifiers(context.visibility())
             };
@@ -317,7 +317,7 @@ namespace LanneVel.Core
                 SymbolType = VBASymbolType.Property,
                 DataType = GetPropertyValueParameterType(context.argList()),
                 Line = context.Start.Line,
-                Column = context.Start.Column,
+                Column = (context.ambiguousIdentifier()?.Start ?? context.Start).Column,
                 Scope = "Module",
                 Modifiers = GetVisibilityModifiers(context.visibility())
             };

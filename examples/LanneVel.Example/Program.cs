@@ -58,8 +58,9 @@ namespace LanneVel.Example
                 ? "-- signature help: <none>"
                 : $"-- signature help: {signature.FunctionName}({string.Join(", ", signature.Parameters.Select(p => $"{string.Join(" ", p.Modifiers)} {p.Name} As {p.Type}".Trim()))}) As {signature.ReturnType}, active parameter {signature.ActiveParameterIndex}");
 
-            // The services above take 1-based columns; the cache's tokens have 0-based ones.
-            var word = cache.GetContextAtPosition(ProjectName, module.Name, line, column - 1)?.Text;
+            // The cache's tokens have 0-based columns and an inclusive end, so the 1-based column
+            // that the services above take finds the token whose character it names.
+            var word = cache.GetContextAtPosition(ProjectName, module.Name, line, column)?.Text;
             Console.WriteLine($"-- word: {word ?? "<none>"}");
             if (!string.IsNullOrWhiteSpace(word))
             {

@@ -158,6 +158,17 @@ namespace LanneVel.Tests
         }
 
         [Fact]
+        public void FindReferencesAndCallGraph_FindNamesThatAreLexedAsKeywords()
+        {
+            var cache = CacheWith("M", "Sub Run()\n    Dim shelf As New Shelf\n    shelf.Name = \"A\"\n    Text\nEnd Sub\nSub Text()\nEnd Sub\n");
+            cache.AddOrUpdateModule("P", "Shelf", "Public Property Get Name() As String\nEnd Property\nPublic Property Let Name(ByVal value As String)\nEnd Property\n", VBAModuleType.ClassModule);
+
+            Assert.Equal(new[] { "P.M(3,11)", "P.Shelf(1,21)", "P.Shelf(3,21)" },
+                VBAReferenceFinder.FindReferences(cache, "Name").Select(r => $"{r.ProjectName}.{r.ModuleName}({r.Line},{r.Column})"));
+            Assert.Equal("Text", Assert.Single(VBACallGraphBuilder.BuildCallGraph(cache, "P", "M", "Run")!.Children).SymbolName);
+        }
+
+        [Fact]
         public void CallGraph_MarksRecursionAndSkipsLocalsAndMemberAccess()
         {
             var cache = CacheWith("R", Calls);

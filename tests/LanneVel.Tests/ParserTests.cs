@@ -57,6 +57,15 @@ namespace LanneVel.Tests
         }
 
         [Fact]
+        public void Parse_WithLineOffset_MovesLexerAndParserErrors()
+        {
+            var result = new VBAParser().Parse("Sub A()\n  x = 1 ~ 2\nEnd Sub\n", System.Threading.Timeout.InfiniteTimeSpan, 100);
+
+            Assert.Contains(result.Errors, e => e.Message.StartsWith("token recognition error at: '~'"));
+            Assert.All(result.Errors, e => Assert.Equal(102, e.Line));
+        }
+
+        [Fact]
         public void Parse_TimeoutExceeded_ReturnsTimeoutResultWithoutTree()
         {
             var parser = new VBAParser();
@@ -129,6 +138,15 @@ namespace LanneVel.Tests
             Assert.True(options.HasOptionExplicit && options.HasOptionBase && !options.HasOptionPrivateModule);
             Assert.Equal(VBAOptionCompareMode.Text, options.OptionCompare);
             Assert.Equal(1, options.OptionBaseValue);
+        }
+
+        [Fact]
+        public void PropertySymbols_TakeTheColumnOfTheirName()
+        {
+            var symbols = new VBAParser().GetSymbols("Public Property Get Title() As String\nEnd Property\n" +
+                "Property Let Title(v As String)\nEnd Property\nFriend Property Set Item(v As Object)\nEnd Property\n");
+
+            Assert.Equal(new[] { 20, 13, 20 }, symbols.Where(s => s.SymbolType == VBASymbolType.Property).Select(s => s.Column));
         }
 
         [Fact]

@@ -1019,6 +1019,12 @@ namespace LanneVel.SemanticAnalysis
                 return moduleQualifierType;
             }
 
+            // An Enum's name qualifies its members, e.g. 'StockLevel.slFull'.
+            if (_projectScope?.FindType(name, _moduleScope) is VBAEnumType enumType)
+            {
+                return enumType;
+            }
+
             if (VBABuiltInFunctionCatalog.Instance.ContainsFunction(name))
             {
                 VBABuiltInFunction builtIn = VBABuiltInFunctionCatalog.Instance.GetFunction(name);

@@ -336,12 +336,14 @@ namespace LanneVel.SemanticAnalysis
                     && symbol.Modifiers.Any(m => m.Equals("Static", StringComparison.OrdinalIgnoreCase));
                 procedureScope.SourceSymbol = symbol;
 
-                // Property Let/Set are not registered as a referenceable symbol themselves,
-                // unlike Get/Function/Sub.
-                if (kind.Value != ProcedureKind.PropertyLet && kind.Value != ProcedureKind.PropertySet)
+                // A Property Let/Set is registered as a referenceable symbol, typed by its value
+                // parameter, only while no symbol of its name is; a later Get replaces it.
+                var isLetOrSet = kind.Value == ProcedureKind.PropertyLet || kind.Value == ProcedureKind.PropertySet;
+                if (!isLetOrSet || moduleScope.FindLocal(symbol.Name) == null)
                 {
                     var visibility = VBAVisibilityResolver.Resolve(symbol);
-                    moduleScope.Declare(new VBABoundSymbol(symbol.Name, symbol.SymbolType, returnType,
+                    moduleScope.Declare(new VBABoundSymbol(symbol.Name, symbol.SymbolType, isLetOrSet
+                        ? VBATypeResolver.Resolve(symbol.DeclaredDataType ?? symbol.DataType, projectScope, moduleScope) : returnType,
                         visibility, moduleScope, symbol));
                 }
 

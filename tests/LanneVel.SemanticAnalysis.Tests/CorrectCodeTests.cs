@@ -16,5 +16,12 @@ namespace LanneVel.SemanticAnalysis.Tests
             Assert.Empty(Analyze(("Types", "Public Enum StockLevel\n slEmpty\n slFull\nEnd Enum", Std),
                 ("M", "Option Explicit\nFunction LevelOf() As Long\n LevelOf = StockLevel.slFull\nEnd Function", Std)).AllDiagnostics);
         }
+
+        [Fact]
+        public void WriteOnlyProperty_IsAMember()
+        {
+            Assert.Empty(Analyze(("Widget", "Option Explicit\nPublic Property Let Color(ByVal v As Long)\nEnd Property\nSub Paint()\n Color = 5\nEnd Sub", VBAModuleType.ClassModule),
+                ("M", "Sub S()\n Dim w As Widget\n Set w = New Widget\n w.Color = 255\nEnd Sub", Std)).AllDiagnostics);
+        }
     }
 }

@@ -532,8 +532,11 @@ namespace LanneVel.SemanticAnalysis
                 VisitSubscriptExpressions(subscript);
             }
 
-            // Subscripting an array-typed value yields its element type.
-            if (context.LPAREN().Length > 0 && resolved is VBAArrayType arrayType)
+            // Subscripting an array-typed value yields its element type. A built-in function's
+            // first parentheses hold its arguments, so only a second group subscripts its result.
+            bool builtInCall = qualifierType == null && !NameResolvesToDataSymbol(name)
+                && VBABuiltInFunctionCatalog.Instance.ContainsFunction(name);
+            if (context.LPAREN().Length > (builtInCall ? 1 : 0) && resolved is VBAArrayType arrayType)
             {
                 return arrayType.ElementType;
             }

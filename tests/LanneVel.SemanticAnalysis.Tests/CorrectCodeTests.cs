@@ -23,5 +23,11 @@ namespace LanneVel.SemanticAnalysis.Tests
             Assert.Empty(Analyze(("Widget", "Option Explicit\nPublic Property Let Color(ByVal v As Long)\nEnd Property\nSub Paint()\n Color = 5\nEnd Sub", VBAModuleType.ClassModule),
                 ("M", "Sub S()\n Dim w As Widget\n Set w = New Widget\n w.Color = 255\nEnd Sub", Std)).AllDiagnostics);
         }
+
+        [Fact]
+        public void BuiltInFunctionReturningAnArray_IsNotSubscripted()
+        {
+            Assert.Empty(Analyze("Sub S(ByVal text As String)\n Dim parts() As String\n parts = Split(text, \",\")\nEnd Sub").AllDiagnostics);
+        }
     }
 }

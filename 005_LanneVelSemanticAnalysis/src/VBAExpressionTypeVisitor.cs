@@ -827,9 +827,8 @@ namespace LanneVel.SemanticAnalysis
                     callNode);
             }
 
-            // Arguments beyond the declared parameter list (ParamArray elements) get no ByRef
-            // check.
-            for (int index = 0; index < args.Count && index < callee.Parameters.Count; index++)
+            // The loop stops at the ParamArray parameter, so its elements get no ByRef check.
+            for (int index = 0; index < args.Count && index < callee.Parameters.Count && !callee.Parameters[index].IsParamArray; index++)
             {
                 VBAParameterSymbol parameter = callee.Parameters[index];
                 CallSiteArgument arg = args[index];

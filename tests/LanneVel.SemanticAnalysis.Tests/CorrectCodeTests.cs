@@ -29,5 +29,11 @@ namespace LanneVel.SemanticAnalysis.Tests
         {
             Assert.Empty(Analyze("Sub S(ByVal text As String)\n Dim parts() As String\n parts = Split(text, \",\")\nEnd Sub").AllDiagnostics);
         }
+
+        [Fact]
+        public void ParamArrayElements_GetNoByRefCheck()
+        {
+            Assert.Empty(Analyze("Sub LogAll(ParamArray items() As Variant)\nEnd Sub\nSub S()\n LogAll 1, \"two\"\nEnd Sub").AllDiagnostics);
+        }
     }
 }

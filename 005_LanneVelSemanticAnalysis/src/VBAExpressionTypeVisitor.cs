@@ -203,12 +203,8 @@ namespace LanneVel.SemanticAnalysis
 
         public override VBAType VisitVsAssign(VBAParser.VsAssignContext context)
         {
-            VBAParser.ImplicitCallStmt_InStmtContext lhs = context.implicitCallStmt_InStmt();
-            if (lhs != null)
-            {
-                Visit(lhs);
-            }
-
+            // In a named argument 'Name:=value' the name is a parameter's, not an expression, so
+            // only the value is visited.
             VBAType rhs = context.valueStmt() != null ? Visit(context.valueStmt()) : VBAUnknownType.Instance;
             return Record(context, rhs ?? VBAUnknownType.Instance);
         }

@@ -35,5 +35,11 @@ namespace LanneVel.SemanticAnalysis.Tests
         {
             Assert.Empty(Analyze("Sub LogAll(ParamArray items() As Variant)\nEnd Sub\nSub S()\n LogAll 1, \"two\"\nEnd Sub").AllDiagnostics);
         }
+
+        [Fact]
+        public void NamedArgumentName_IsNotAnExpression()
+        {
+            Assert.Empty(Analyze("Option Explicit\nSub S()\n MsgBox \"Saved\", Buttons:=vbOKOnly\nEnd Sub").AllDiagnostics);
+        }
     }
 }

@@ -1168,6 +1168,14 @@ namespace LanneVel.SemanticAnalysis
                     }
                 }
 
+                // A document or form module's host object (a worksheet, a UserForm) has members
+                // no catalog lists, so other members are unverifiable, as on a Variant.
+                if (classType.ModuleKind == VBAModuleType.DocumentModule ||
+                    classType.ModuleKind == VBAModuleType.FormModule)
+                {
+                    return VBAUnknownType.Instance;
+                }
+
                 AddDiagnostic(
                     VBADiagnosticCode.SA0102_InvalidMemberAccess,
                     VBADiagnosticSeverity.Error,

@@ -41,5 +41,12 @@ namespace LanneVel.SemanticAnalysis.Tests
         {
             Assert.Empty(Analyze("Option Explicit\nSub S()\n MsgBox \"Saved\", Buttons:=vbOKOnly\nEnd Sub").AllDiagnostics);
         }
+
+        [Fact]
+        public void HostObjectMembersOfDocumentAndFormModules_AreUnverifiable()
+        {
+            Assert.Empty(Analyze(("Sheet1", "Sub S()\n Me.Range(\"B1\").Value = 1\nEnd Sub", VBAModuleType.DocumentModule),
+                ("UserForm1", "Sub S()\n Me.Caption = \"Order\"\nEnd Sub", VBAModuleType.FormModule)).AllDiagnostics);
+        }
     }
 }

@@ -188,7 +188,7 @@ namespace LanneVel.SemanticAnalysis
 
             // A bare call has no qualifier, so null and false are passed for the target expression
             // and the member flag.
-            _currentVisitor.VisitBareCall(null, false, context.certainIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(null, false, context.certainIdentifier()?.GetText(), context.argsCall(), context.certainIdentifier());
         }
 
         public override void EnterICS_B_MemberProcedureCall(VBAParser.ICS_B_MemberProcedureCallContext context)
@@ -196,7 +196,7 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context.ambiguousIdentifier());
         }
 
         public override void EnterECS_ProcedureCall(VBAParser.ECS_ProcedureCallContext context)
@@ -204,7 +204,7 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            _currentVisitor.VisitBareCall(null, false, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(null, false, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context.ambiguousIdentifier());
         }
 
         public override void EnterECS_MemberProcedureCall(VBAParser.ECS_MemberProcedureCallContext context)
@@ -212,7 +212,7 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context.ambiguousIdentifier());
         }
 
         #endregion

@@ -48,5 +48,16 @@ namespace LanneVel.SemanticAnalysis.Tests
             Assert.Empty(Analyze(("Sheet1", "Sub S()\n Me.Range(\"B1\").Value = 1\nEnd Sub", VBAModuleType.DocumentModule),
                 ("UserForm1", "Sub S()\n Me.Caption = \"Order\"\nEnd Sub", VBAModuleType.FormModule)).AllDiagnostics);
         }
+
+        [Fact]
+        public void CallOccurrences_AreAtTheCalledName()
+        {
+            var model = Analyze(("Inventory", "Public Sub Restock(ByVal a As Long, ByVal b As Long)\nEnd Sub", Std),
+                ("M", "Sub S()\n Call Restock(1, 2)\n Restock 1, 2\n Inventory.Restock 1, 2\nEnd Sub", Std));
+            var restock = VBASymbolResolver.ResolveAtCursor(model, "M", "S", 2, "Restock");
+
+            Assert.Equal(new[] { "2 7", "3 2", "4 12" },
+                VBASymbolResolver.FindOccurrences(model, restock).Where(o => !o.IsDeclaration).Select(o => $"{o.Line} {o.Column}"));
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using LanneVel.Core;
 
 namespace LanneVel.SemanticAnalysis
@@ -126,8 +127,10 @@ namespace LanneVel.SemanticAnalysis
                 foreach (VBASymbolReference reference in entry.Value.References)
                 {
                     // References are matched by object identity, not by name, so same-named
-                    // symbols in other scopes are kept apart.
-                    if (ReferenceEquals(reference.Symbol, symbol))
+                    // symbols in other scopes are kept apart. A place is listed once, though a
+                    // ByRef argument there is both read and written.
+                    if (ReferenceEquals(reference.Symbol, symbol) && !occurrences.Any(o => o.ModuleName == entry.Key
+                            && o.Line == reference.Line && o.Column == reference.Column + 1))
                         occurrences.Add(new VBASymbolOccurrence(entry.Key, reference.Line, reference.Column + 1, false));
                 }
             }

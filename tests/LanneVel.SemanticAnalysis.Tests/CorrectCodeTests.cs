@@ -59,5 +59,13 @@ namespace LanneVel.SemanticAnalysis.Tests
             Assert.Equal(new[] { "2 7", "3 2", "4 12" },
                 VBASymbolResolver.FindOccurrences(model, restock).Where(o => !o.IsDeclaration).Select(o => $"{o.Line} {o.Column}"));
         }
+
+        [Fact]
+        public void ByRefArgument_IsOneOccurrence()
+        {
+            var model = Analyze("Sub Bump(n As Long)\nEnd Sub\nSub S()\n Dim n As Long\n Bump n\nEnd Sub");
+
+            Assert.Equal(2, VBASymbolResolver.FindOccurrences(model, VBASymbolResolver.ResolveAtCursor(model, "M", "S", 5, "n")).Count);
+        }
     }
 }

@@ -37,9 +37,9 @@ namespace LanneVel.SemanticAnalysis
                     ? VBASymbolVisibility.Public
                     : VBASymbolVisibility.Local;
 
-            // Module-level declarations with no modifier are Private for variables and Public for
-            // everything else.
-            return symbol.SymbolType != VBASymbolType.Variable
+            // Module-level declarations with no modifier are Private for variables and constants
+            // and Public for everything else.
+            return symbol.SymbolType != VBASymbolType.Variable && symbol.SymbolType != VBASymbolType.Constant
                 ? VBASymbolVisibility.Public
                 : VBASymbolVisibility.Private;
         }

@@ -67,5 +67,13 @@ namespace LanneVel.SemanticAnalysis.Tests
 
             Assert.Equal(2, VBASymbolResolver.FindOccurrences(model, VBASymbolResolver.ResolveAtCursor(model, "M", "S", 5, "n")).Count);
         }
+
+        [Fact]
+        public void ModuleLevelConstWithNoModifier_IsPrivate()
+        {
+            var model = Analyze(("Limits", "Const LIMIT As Long = 5", Std), ("M", "Sub S()\n n = LIMIT\nEnd Sub", Std));
+
+            Assert.Null(VBASymbolResolver.ResolveAtCursor(model, "M", "S", 2, "LIMIT"));
+        }
     }
 }

@@ -29,9 +29,9 @@ namespace LanneVel.SemanticAnalysis
                 .Where(r => r.Symbol != null && r.Symbol.DeclaringScope is VBAProcedureScope)
                 .GroupBy(r => (VBAProcedureScope)r.Symbol.DeclaringScope))
             {
-                // Line, then column, gives source order. For example, a write at (5,3) counts as
-                // earlier than a read at (6,1).
-                var ordered = group.OrderBy(r => r.Line).ThenBy(r => r.Column).ToList();
+                // Line gives source order. Within a line the references keep the order they were
+                // recorded in, so in c = c + 1 the read on the right comes before the write.
+                var ordered = group.OrderBy(r => r.Line).ToList();
                 // Parameters arrive already defined.
                 var everWritten = new HashSet<VBABoundSymbol>();
                 foreach (var param in group.Key.Parameters)

@@ -224,10 +224,11 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            VBAType targetType = _currentVisitor.VisitAssignmentTarget(context.implicitCallStmt_InStmt());
             // A missing right-hand side is treated as Unknown, which makes the conversion check a
-            // no-op or late-bound case.
+            // no-op or late-bound case. It is visited before the target, so its reads are recorded
+            // before the target's write, in the order VBA runs them.
             VBAType valueType = context.valueStmt() != null ? _currentVisitor.Visit(context.valueStmt()) : VBAUnknownType.Instance;
+            VBAType targetType = _currentVisitor.VisitAssignmentTarget(context.implicitCallStmt_InStmt());
 
             CheckImplicitConversion(valueType, targetType, context);
         }

@@ -75,5 +75,13 @@ namespace LanneVel.SemanticAnalysis.Tests
 
             Assert.Null(VBASymbolResolver.ResolveAtCursor(model, "M", "S", 2, "LIMIT"));
         }
+
+        [Fact]
+        public void DataFlow_FlagsAReadOnTheRightOfItsOwnFirstAssignment()
+        {
+            var dataFlow = Analyze("Sub S()\n Dim c As Long\n c = c + 1\nEnd Sub").GetModule("M").DataFlow;
+
+            Assert.Equal(3, Assert.Single(dataFlow.UnassignedReads).Line);
+        }
     }
 }

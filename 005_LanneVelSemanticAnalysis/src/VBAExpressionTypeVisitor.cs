@@ -228,7 +228,14 @@ namespace LanneVel.SemanticAnalysis
 
         public override VBAType VisitVsDivMult(VBAParser.VsDivMultContext context)
         {
-            return Record(context, PromoteNumeric(VisitBinaryOperands(context.valueStmt())));
+            VBAType type = PromoteNumeric(VisitBinaryOperands(context.valueStmt()));
+            // '/' gives a Double; '\' gives a whole number, a Long for non-integral operands.
+            if (type is VBAPrimitiveType primitive && primitive.IsNumeric && context.MULT() == null)
+            {
+                type = context.DIV() != null ? VBAPrimitiveType.Double
+                    : primitive.NumericRank > VBAPrimitiveType.LongLong.NumericRank ? VBAPrimitiveType.Long : type;
+            }
+            return Record(context, type);
         }
 
         public override VBAType VisitVsMod(VBAParser.VsModContext context)
@@ -389,7 +396,12 @@ namespace LanneVel.SemanticAnalysis
             }
             if (context.HEXLITERAL() != null || context.OCTLITERAL() != null)
             {
-                return VBAPrimitiveType.Long;
+                // Up to &HFFFF (&O177777) and with no '&' or '^' suffix, the literal is an Integer.
+                string digits = "0" + context.GetText().Substring(2).TrimEnd('%').TrimStart('0');
+                return digits.Length <= 7 && digits.All(Uri.IsHexDigit)
+                    && Convert.ToInt32(digits, context.HEXLITERAL() != null ? 16 : 8) <= 0xFFFF
+                    ? VBAPrimitiveType.Integer
+                    : VBAPrimitiveType.Long;
             }
             if (context.INTEGERLITERAL() != null || context.SHORTLITERAL() != null)
             {

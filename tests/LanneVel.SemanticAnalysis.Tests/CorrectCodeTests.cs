@@ -83,5 +83,14 @@ namespace LanneVel.SemanticAnalysis.Tests
 
             Assert.Equal(3, Assert.Single(dataFlow.UnassignedReads).Line);
         }
+
+        [Fact]
+        public void DivisionAndHexLiterals_AreTypedAsInVba()
+        {
+            var model = Analyze("Sub S()\n Dim i As Integer, l As Long, d As Double\n l = l / 2\n l = d \\ 2\n i = &HFF\nEnd Sub");
+
+            var diagnostic = Assert.Single(model.AllDiagnostics);
+            Assert.Equal((VBADiagnosticCode.SA0301_ImplicitConversion, 3), (diagnostic.Code, diagnostic.Line));
+        }
     }
 }

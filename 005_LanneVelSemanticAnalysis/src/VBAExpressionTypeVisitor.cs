@@ -856,9 +856,10 @@ namespace LanneVel.SemanticAnalysis
                 if (treatedAsByRef)
                 {
                     VBAParser.ValueStmtContext value = arg.Value;
-                    // Only a plain implicit-call expression can be passed ByRef; literals and
-                    // operator expressions, as well as a missing argument, trigger the warning.
-                    if (!(value is VBAParser.VsICSContext))
+                    // Only a plain implicit-call expression can be passed ByRef, and one in
+                    // parentheses is passed ByVal on purpose; literals and operator expressions,
+                    // as well as a missing argument, trigger the warning.
+                    if (!(value is VBAParser.VsICSContext || value is VBAParser.VsStructContext))
                     {
                         AddDiagnostic(
                             VBADiagnosticCode.SA0201_ByRefArgumentNotAssignable,

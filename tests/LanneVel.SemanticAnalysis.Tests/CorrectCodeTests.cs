@@ -92,5 +92,11 @@ namespace LanneVel.SemanticAnalysis.Tests
             var diagnostic = Assert.Single(model.AllDiagnostics);
             Assert.Equal((VBADiagnosticCode.SA0301_ImplicitConversion, 3), (diagnostic.Code, diagnostic.Line));
         }
+
+        [Fact]
+        public void ParenthesisedArgumentToByRef_IsAccepted()
+        {
+            Assert.Empty(Analyze("Sub Takes2(a As Long, b As Long)\nEnd Sub\nSub S()\n Dim n As Long\n Takes2 n, (n)\nEnd Sub").AllDiagnostics);
+        }
     }
 }

@@ -61,13 +61,15 @@ namespace LanneVel.SemanticAnalysis
             {
                 if (IsReusable(module.Name))
                 {
-                    // Reused verbatim from the already-bound scope; contributes no new diagnostics.
+                    // Reused verbatim from the already-bound scope, with the diagnostics its
+                    // declaration binding gave.
                     var reusable = reusableModules[module.Name];
                     // A reused scope overwrites any entry under that name, and no scanner is
                     // recorded for it. Every later pass must therefore skip reusable modules
                     // before indexing scanners.
                     projectScope.Modules[module.Name] = reusable;
                     projectModel.Modules[module.Name] = new VBAModuleSemanticModel(reusable);
+                    projectModel.Modules[module.Name].Diagnostics.AddRange(reusable.DeclarationDiagnostics);
                     continue;
                 }
 
@@ -226,6 +228,7 @@ namespace LanneVel.SemanticAnalysis
                 // Within each module, module-level symbols are bound before procedures.
                 BindModuleLevelSymbols(module, moduleScope, projectScope, moduleModel, scanners[module.Name]);
                 BindProcedures(module, moduleScope, projectScope);
+                moduleScope.DeclarationDiagnostics = moduleModel.Diagnostics.ToList();
             }
 
             return projectModel;

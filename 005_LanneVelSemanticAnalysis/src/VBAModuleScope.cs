@@ -58,6 +58,9 @@ public sealed class VBAModuleScope : VBAScope
     /// <summary>True when the module declares "Option Explicit".</summary>
     public bool HasOptionExplicit { get; set; }
 
+    /// <summary>Diagnostics of the module's declaration binding, reported again when the scope is reused.</summary>
+    public IReadOnlyList<VBADiagnostic> DeclarationDiagnostics { get; set; } = Array.Empty<VBADiagnostic>();
+
     public VBAProcedureScope GetOrAddProcedure(string procedureName, ProcedureKind kind)
     {
         if (string.IsNullOrEmpty(procedureName))

@@ -110,6 +110,8 @@ namespace LanneVel.SemanticAnalysis
             // Locals must be declared in the scope before the visitor is created, so that
             // expressions in the body can resolve them.
             BindProcedureLocalSymbols(procedureScope, name, startLine, endLine);
+            // A reused scope is walked again; its With blocks are bound anew, not added twice.
+            procedureScope.WithBlocks.Clear();
 
             _currentProcedure = procedureScope;
             _currentVisitor = new VBAExpressionTypeVisitor(procedureScope, _moduleScope, _projectScope, _moduleModel);

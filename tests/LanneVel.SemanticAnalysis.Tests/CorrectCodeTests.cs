@@ -98,5 +98,19 @@ namespace LanneVel.SemanticAnalysis.Tests
         {
             Assert.Empty(Analyze("Sub Takes2(a As Long, b As Long)\nEnd Sub\nSub S()\n Dim n As Long\n Takes2 n, (n)\nEnd Sub").AllDiagnostics);
         }
+
+        [Fact]
+        public void Reanalysis_KeepsDeclarationDiagnosticsAndWithBlocksOfAReusedScope()
+        {
+            var cache = Cache(("A", "Dim x As Long\nDim x As Long\nSub S()\n With B.Make\n End With\nEnd Sub", Std),
+                ("B", "Public Function Make() As Object\nEnd Function\nSub T()\nEnd Sub", Std));
+            var analyzer = VBASemanticAnalyzerFactory.CreateForCache(cache);
+            analyzer.AnalyzeProject("P");
+            cache.AddOrUpdateModule("P", "B", "Public Function Make() As Object\nEnd Function\nSub T()\n Beep\nEnd Sub");
+
+            var a = analyzer.AnalyzeProject("P").GetModule("A");
+            Assert.Equal(VBADiagnosticCode.SA0002_DuplicateDeclaration, Assert.Single(a.Diagnostics).Code);
+            Assert.Single(a.ModuleScope.FindProcedure("S").WithBlocks);
+        }
     }
 }

@@ -61,13 +61,15 @@ namespace LanneVel.SemanticAnalysis
             {
                 if (IsReusable(module.Name))
                 {
-                    // Reused verbatim from the already-bound scope; contributes no new diagnostics.
+                    // Reused verbatim from the already-bound scope, with the diagnostics its
+                    // declaration binding gave.
                     var reusable = reusableModules[module.Name];
                     // A reused scope overwrites any entry under that name, and no scanner is
                     // recorded for it. Every later pass must therefore skip reusable modules
                     // before indexing scanners.
                     projectScope.Modules[module.Name] = reusable;
                     projectModel.Modules[module.Name] = new VBAModuleSemanticModel(reusable);
+                    projectModel.Modules[module.Name].Diagnostics.AddRange(reusable.DeclarationDiagnostics);
                     continue;
                 }
 
@@ -226,6 +228,7 @@ namespace LanneVel.SemanticAnalysis
                 // Within each module, module-level symbols are bound before procedures.
                 BindModuleLevelSymbols(module, moduleScope, projectScope, moduleModel, scanners[module.Name]);
                 BindProcedures(module, moduleScope, projectScope);
+                moduleScope.DeclarationDiagnostics = moduleModel.Diagnostics.ToList();
             }
 
             return projectModel;
@@ -336,12 +339,14 @@ namespace LanneVel.SemanticAnalysis
                     && symbol.Modifiers.Any(m => m.Equals("Static", StringComparison.OrdinalIgnoreCase));
                 procedureScope.SourceSymbol = symbol;
 
-                // Property Let/Set are not registered as a referenceable symbol themselves,
-                // unlike Get/Function/Sub.
-                if (kind.Value != ProcedureKind.PropertyLet && kind.Value != ProcedureKind.PropertySet)
+                // A Property Let/Set is registered as a referenceable symbol, typed by its value
+                // parameter, only while no symbol of its name is; a later Get replaces it.
+                var isLetOrSet = kind.Value == ProcedureKind.PropertyLet || kind.Value == ProcedureKind.PropertySet;
+                if (!isLetOrSet || moduleScope.FindLocal(symbol.Name) == null)
                 {
                     var visibility = VBAVisibilityResolver.Resolve(symbol);
-                    moduleScope.Declare(new VBABoundSymbol(symbol.Name, symbol.SymbolType, returnType,
+                    moduleScope.Declare(new VBABoundSymbol(symbol.Name, symbol.SymbolType, isLetOrSet
+                        ? VBATypeResolver.Resolve(symbol.DeclaredDataType ?? symbol.DataType, projectScope, moduleScope) : returnType,
                         visibility, moduleScope, symbol));
                 }
 

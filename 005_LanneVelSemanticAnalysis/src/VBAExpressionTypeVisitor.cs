@@ -203,12 +203,8 @@ namespace LanneVel.SemanticAnalysis
 
         public override VBAType VisitVsAssign(VBAParser.VsAssignContext context)
         {
-            VBAParser.ImplicitCallStmt_InStmtContext lhs = context.implicitCallStmt_InStmt();
-            if (lhs != null)
-            {
-                Visit(lhs);
-            }
-
+            // In a named argument 'Name:=value' the name is a parameter's, not an expression, so
+            // only the value is visited.
             VBAType rhs = context.valueStmt() != null ? Visit(context.valueStmt()) : VBAUnknownType.Instance;
             return Record(context, rhs ?? VBAUnknownType.Instance);
         }
@@ -232,7 +228,14 @@ namespace LanneVel.SemanticAnalysis
 
         public override VBAType VisitVsDivMult(VBAParser.VsDivMultContext context)
         {
-            return Record(context, PromoteNumeric(VisitBinaryOperands(context.valueStmt())));
+            VBAType type = PromoteNumeric(VisitBinaryOperands(context.valueStmt()));
+            // '/' gives a Double; '\' gives a whole number, a Long for non-integral operands.
+            if (type is VBAPrimitiveType primitive && primitive.IsNumeric && context.MULT() == null)
+            {
+                type = context.DIV() != null ? VBAPrimitiveType.Double
+                    : primitive.NumericRank > VBAPrimitiveType.LongLong.NumericRank ? VBAPrimitiveType.Long : type;
+            }
+            return Record(context, type);
         }
 
         public override VBAType VisitVsMod(VBAParser.VsModContext context)
@@ -393,7 +396,12 @@ namespace LanneVel.SemanticAnalysis
             }
             if (context.HEXLITERAL() != null || context.OCTLITERAL() != null)
             {
-                return VBAPrimitiveType.Long;
+                // Up to &HFFFF (&O177777) and with no '&' or '^' suffix, the literal is an Integer.
+                string digits = "0" + context.GetText().Substring(2).TrimEnd('%').TrimStart('0');
+                return digits.Length <= 7 && digits.All(Uri.IsHexDigit)
+                    && Convert.ToInt32(digits, context.HEXLITERAL() != null ? 16 : 8) <= 0xFFFF
+                    ? VBAPrimitiveType.Integer
+                    : VBAPrimitiveType.Long;
             }
             if (context.INTEGERLITERAL() != null || context.SHORTLITERAL() != null)
             {
@@ -532,8 +540,11 @@ namespace LanneVel.SemanticAnalysis
                 VisitSubscriptExpressions(subscript);
             }
 
-            // Subscripting an array-typed value yields its element type.
-            if (context.LPAREN().Length > 0 && resolved is VBAArrayType arrayType)
+            // Subscripting an array-typed value yields its element type. A built-in function's
+            // first parentheses hold its arguments, so only a second group subscripts its result.
+            bool builtInCall = qualifierType == null && !NameResolvesToDataSymbol(name)
+                && VBABuiltInFunctionCatalog.Instance.ContainsFunction(name);
+            if (context.LPAREN().Length > (builtInCall ? 1 : 0) && resolved is VBAArrayType arrayType)
             {
                 return arrayType.ElementType;
             }
@@ -824,9 +835,8 @@ namespace LanneVel.SemanticAnalysis
                     callNode);
             }
 
-            // Arguments beyond the declared parameter list (ParamArray elements) get no ByRef
-            // check.
-            for (int index = 0; index < args.Count && index < callee.Parameters.Count; index++)
+            // The loop stops at the ParamArray parameter, so its elements get no ByRef check.
+            for (int index = 0; index < args.Count && index < callee.Parameters.Count && !callee.Parameters[index].IsParamArray; index++)
             {
                 VBAParameterSymbol parameter = callee.Parameters[index];
                 CallSiteArgument arg = args[index];
@@ -846,9 +856,10 @@ namespace LanneVel.SemanticAnalysis
                 if (treatedAsByRef)
                 {
                     VBAParser.ValueStmtContext value = arg.Value;
-                    // Only a plain implicit-call expression can be passed ByRef; literals and
-                    // operator expressions, as well as a missing argument, trigger the warning.
-                    if (!(value is VBAParser.VsICSContext))
+                    // Only a plain implicit-call expression can be passed ByRef, and one in
+                    // parentheses is passed ByVal on purpose; literals and operator expressions,
+                    // as well as a missing argument, trigger the warning.
+                    if (!(value is VBAParser.VsICSContext || value is VBAParser.VsStructContext))
                     {
                         AddDiagnostic(
                             VBADiagnosticCode.SA0201_ByRefArgumentNotAssignable,
@@ -1019,6 +1030,12 @@ namespace LanneVel.SemanticAnalysis
                 return moduleQualifierType;
             }
 
+            // An Enum's name qualifies its members, e.g. 'StockLevel.slFull'.
+            if (_projectScope?.FindType(name, _moduleScope) is VBAEnumType enumType)
+            {
+                return enumType;
+            }
+
             if (VBABuiltInFunctionCatalog.Instance.ContainsFunction(name))
             {
                 VBABuiltInFunction builtIn = VBABuiltInFunctionCatalog.Instance.GetFunction(name);
@@ -1162,6 +1179,14 @@ namespace LanneVel.SemanticAnalysis
                     {
                         return VBATypeResolver.Resolve(formMember.ReturnType);
                     }
+                }
+
+                // A document or form module's host object (a worksheet, a UserForm) has members
+                // no catalog lists, so other members are unverifiable, as on a Variant.
+                if (classType.ModuleKind == VBAModuleType.DocumentModule ||
+                    classType.ModuleKind == VBAModuleType.FormModule)
+                {
+                    return VBAUnknownType.Instance;
                 }
 
                 AddDiagnostic(

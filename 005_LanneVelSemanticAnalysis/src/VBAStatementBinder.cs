@@ -110,6 +110,8 @@ namespace LanneVel.SemanticAnalysis
             // Locals must be declared in the scope before the visitor is created, so that
             // expressions in the body can resolve them.
             BindProcedureLocalSymbols(procedureScope, name, startLine, endLine);
+            // A reused scope is walked again; its With blocks are bound anew, not added twice.
+            procedureScope.WithBlocks.Clear();
 
             _currentProcedure = procedureScope;
             _currentVisitor = new VBAExpressionTypeVisitor(procedureScope, _moduleScope, _projectScope, _moduleModel);
@@ -188,7 +190,7 @@ namespace LanneVel.SemanticAnalysis
 
             // A bare call has no qualifier, so null and false are passed for the target expression
             // and the member flag.
-            _currentVisitor.VisitBareCall(null, false, context.certainIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(null, false, context.certainIdentifier()?.GetText(), context.argsCall(), context.certainIdentifier());
         }
 
         public override void EnterICS_B_MemberProcedureCall(VBAParser.ICS_B_MemberProcedureCallContext context)
@@ -196,7 +198,7 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context.ambiguousIdentifier());
         }
 
         public override void EnterECS_ProcedureCall(VBAParser.ECS_ProcedureCallContext context)
@@ -204,7 +206,7 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            _currentVisitor.VisitBareCall(null, false, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(null, false, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context.ambiguousIdentifier());
         }
 
         public override void EnterECS_MemberProcedureCall(VBAParser.ECS_MemberProcedureCallContext context)
@@ -212,7 +214,7 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context);
+            _currentVisitor.VisitBareCall(context.implicitCallStmt_InStmt(), true, context.ambiguousIdentifier()?.GetText(), context.argsCall(), context.ambiguousIdentifier());
         }
 
         #endregion
@@ -224,10 +226,11 @@ namespace LanneVel.SemanticAnalysis
             if (_currentVisitor == null)
                 return;
 
-            VBAType targetType = _currentVisitor.VisitAssignmentTarget(context.implicitCallStmt_InStmt());
             // A missing right-hand side is treated as Unknown, which makes the conversion check a
-            // no-op or late-bound case.
+            // no-op or late-bound case. It is visited before the target, so its reads are recorded
+            // before the target's write, in the order VBA runs them.
             VBAType valueType = context.valueStmt() != null ? _currentVisitor.Visit(context.valueStmt()) : VBAUnknownType.Instance;
+            VBAType targetType = _currentVisitor.VisitAssignmentTarget(context.implicitCallStmt_InStmt());
 
             CheckImplicitConversion(valueType, targetType, context);
         }

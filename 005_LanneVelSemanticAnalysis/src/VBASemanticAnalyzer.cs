@@ -350,8 +350,8 @@ namespace LanneVel.SemanticAnalysis
                 // Fast path — nothing changed; reuse cached scope.
                 globalScope.Projects[cachedProject.Name] = cachedScope;
                 // The stored scope is put into the new global scope so other projects resolve
-                // against it, but the wrapped module models are new and empty; Step B either
-                // restores cached models or rebinds.
+                // against it, but the wrapped module models are new and hold only the declaration
+                // diagnostics; Step B either restores cached models or rebinds.
                 return WrapReusedProjectScope(cachedScope);
             }
 
@@ -409,6 +409,7 @@ namespace LanneVel.SemanticAnalysis
             foreach (var moduleScope in reusedScope.Modules.Values)
             {
                 semanticModel.Modules[moduleScope.Name] = new VBAModuleSemanticModel(moduleScope);
+                semanticModel.Modules[moduleScope.Name].Diagnostics.AddRange(moduleScope.DeclarationDiagnostics);
             }
 
             return semanticModel;

@@ -111,6 +111,10 @@ namespace LanneVel.SemanticAnalysis.Tests
             var a = analyzer.AnalyzeProject("P").GetModule("A");
             Assert.Equal(VBADiagnosticCode.SA0002_DuplicateDeclaration, Assert.Single(a.Diagnostics).Code);
             Assert.Single(a.ModuleScope.FindProcedure("S").WithBlocks);
+
+            cache.AddOrUpdateModule("Q", "C", "Sub U()\nEnd Sub");
+            analyzer.AnalyzeProject("Q");
+            Assert.Equal(VBADiagnosticCode.SA0002_DuplicateDeclaration, Assert.Single(analyzer.AnalyzeProject("P").GetModule("A").Diagnostics).Code);
         }
     }
 }

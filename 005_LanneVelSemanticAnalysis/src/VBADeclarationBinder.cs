@@ -69,7 +69,6 @@ namespace LanneVel.SemanticAnalysis
                     // before indexing scanners.
                     projectScope.Modules[module.Name] = reusable;
                     projectModel.Modules[module.Name] = new VBAModuleSemanticModel(reusable);
-                    projectModel.Modules[module.Name].Diagnostics.AddRange(reusable.DeclarationDiagnostics);
                     continue;
                 }
 

@@ -9,13 +9,15 @@ namespace LanneVel.SemanticAnalysis;
 public sealed class VBAModuleSemanticModel
 {
     /// <summary>
-    /// Lists start empty and are filled by later stages; the module scope is stored as given.
+    /// Lists start empty and are filled by later stages, except that a model made on an
+    /// already-bound (reused) scope starts with the diagnostics of its declaration binding; the
+    /// module scope is stored as given.
     /// </summary>
     public VBAModuleSemanticModel(VBAModuleScope moduleScope)
     {
         ModuleScope = moduleScope;
         References = new List<VBASymbolReference>();
-        Diagnostics = new List<VBADiagnostic>();
+        Diagnostics = new List<VBADiagnostic>(moduleScope?.DeclarationDiagnostics ?? System.Array.Empty<VBADiagnostic>());
         DataFlow = new VBADataFlowResult();
     }
 

@@ -409,7 +409,6 @@ namespace LanneVel.SemanticAnalysis
             foreach (var moduleScope in reusedScope.Modules.Values)
             {
                 semanticModel.Modules[moduleScope.Name] = new VBAModuleSemanticModel(moduleScope);
-                semanticModel.Modules[moduleScope.Name].Diagnostics.AddRange(moduleScope.DeclarationDiagnostics);
             }
 
             return semanticModel;

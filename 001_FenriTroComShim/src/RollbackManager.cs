@@ -142,6 +142,8 @@ namespace FenriTro.ComShim
                     Directory.CreateDirectory(_stableBackupDirectory);
                 }
 
+                File.Delete(Path.Combine(_stableBackupDirectory, StableMarkerFileName));
+
                 string[] currentFiles = Directory.GetFiles(_baseDirectory, "*.dll");
                 foreach (string sourcePath in currentFiles)
                 {

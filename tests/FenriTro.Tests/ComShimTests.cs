@@ -107,6 +107,11 @@ namespace FenriTro.Tests
                 Assert.Null(error);
                 Assert.Equal("v1", File.ReadAllText(dll));
                 Assert.Contains("Restored 1 assemblies", log.ToString());
+
+                // A later backup that stops partway leaves no marker behind.
+                using (new FileStream(Path.Combine(dir, "Zed.dll"), FileMode.Create, FileAccess.Write, FileShare.None))
+                    Assert.ThrowsAny<IOException>(() => manager.MarkCurrentAsStable());
+                Assert.False(manager.HasStableVersion);
             }
             finally
             {

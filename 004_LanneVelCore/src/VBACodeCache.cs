@@ -525,11 +525,14 @@ public class VBACodeCache
         if (_projects.TryRemove(projectName, out var project))
         {
             // Remove all modules from the project
-            foreach (var module in project.Modules)
+            lock (project.Modules)
             {
-                var moduleKey = GetModuleKey(projectName, module.Name);
-                _modulesByName.TryRemove(moduleKey, out _);
-                _symbolsByModule.TryRemove(moduleKey, out _);
+                foreach (var module in project.Modules)
+                {
+                    var moduleKey = GetModuleKey(projectName, module.Name);
+                    _modulesByName.TryRemove(moduleKey, out _);
+                    _symbolsByModule.TryRemove(moduleKey, out _);
+                }
             }
             BumpVersion();
             BumpProjectVersion(projectName);

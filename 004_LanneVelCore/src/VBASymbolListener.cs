@@ -435,7 +435,13 @@ namespace LanneVel.Core
             VBASymbolInfo target = Symbols.Find(s =>
                 s.Name.Equals(varName, StringComparison.OrdinalIgnoreCase) &&
                 (s.SymbolType == VBASymbolType.Variable ||
-                 s.SymbolType == VBASymbolType.Parameter));
+                 s.SymbolType == VBASymbolType.Parameter) &&
+                s.Scope.Equals(currentScope, StringComparison.OrdinalIgnoreCase))
+                ?? Symbols.Find(s =>
+                s.Name.Equals(varName, StringComparison.OrdinalIgnoreCase) &&
+                (s.SymbolType == VBASymbolType.Variable ||
+                 s.SymbolType == VBASymbolType.Parameter) &&
+                s.Scope.Equals("Module", StringComparison.OrdinalIgnoreCase));
 
             if (target != null)
             {

@@ -154,12 +154,14 @@ namespace LanneVel.Tests
         {
             var symbols = new VBAParser().GetSymbols(
                 "Private late As Object\nPrivate wb As Workbook\nPrivate ws As Worksheet\n" +
-                "Sub A()\n  Set alias = src\n  Set src = New Collection\n  Set late = wb.Worksheets(1)\n  Set ws = New Collection\nEnd Sub\n");
+                "Sub A()\n  Set alias = src\n  Set src = New Collection\n  Set late = wb.Worksheets(1)\n  Set ws = New Collection\nEnd Sub\n" +
+                "Sub B()\n  Dim d As Object\nEnd Sub\nSub C()\n  Dim d As Object\n  Set d = New Collection\nEnd Sub\n");
             VBASymbolInfo Find(string name) => symbols.Single(s => s.Name == name);
 
             Assert.Equal(("Collection", "A"), (Find("alias").DataType, Find("alias").Scope));
             Assert.Equal(("Worksheet", "Object"), (Find("late").DataType, Find("late").DeclaredDataType));
             Assert.Equal("Worksheet", Find("ws").DataType);
+            Assert.Equal(new[] { "Object", "Collection" }, symbols.Where(s => s.Name == "d").Select(s => s.DataType));
         }
 
         [Fact]

@@ -11,7 +11,7 @@
  * Whitespace and line continuations go to the hidden channel; comments and line ends stay
  * on the default channel, so every character of the source is in some token.
  *
- * Regenerate the C# code with antlr-ng 1.0.10 from 004_LanneVelCore, then keep only the parser,
+ * Regenerate the C# code with antlr-ng 1.0.10 from LanneVel.Core, then keep only the parser,
  * the lexer and the visitor interface (the listener and base classes in Generated/ stay as they
  * are):
  *   npx --yes antlr-ng@1.0.10 -Dlanguage=CSharp --package LanneVel.Core.Generated -v true -l true -o obj/antlr src/Grammar/VBA.g4

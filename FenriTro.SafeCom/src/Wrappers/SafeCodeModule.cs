@@ -146,11 +146,11 @@ namespace FenriTro.SafeCom.Wrappers
 
                     // These are the lines changed between prefix and suffix. In the example old
                     // has 4-1-1=2 (B,C) and new has 3-1-1=1 (X), starting at line 2.
-                    int oldChangedHost = currentLines.Length - commonPrefix - commonSuffix;
-                    int newChangedHost = newLines.Length - commonPrefix - commonSuffix;
+                    int oldChangedCount = currentLines.Length - commonPrefix - commonSuffix;
+                    int newChangedCount = newLines.Length - commonPrefix - commonSuffix;
 
                     // Identical texts make no COM call, so the module is left untouched.
-                    if (oldChangedHost == 0 && newChangedHost == 0)
+                    if (oldChangedCount == 0 && newChangedCount == 0)
                     {
                         return;
                     }
@@ -161,24 +161,24 @@ namespace FenriTro.SafeCom.Wrappers
 
                     // A one-for-one change is a single ReplaceLine call instead of a delete
                     // followed by an insert.
-                    if (oldChangedHost == 1 && newChangedHost == 1)
+                    if (oldChangedCount == 1 && newChangedCount == 1)
                     {
                         module.ReplaceLine(startLine, newLines[commonPrefix]);
                         return;
                     }
 
-                    if (oldChangedHost > 0)
+                    if (oldChangedCount > 0)
                     {
                         // The delete must run before the insert at the same startLine. Otherwise
                         // the new lines would be deleted in place of the old ones.
-                        module.DeleteLines(startLine, oldChangedHost);
+                        module.DeleteLines(startLine, oldChangedCount);
                     }
 
-                    if (newChangedHost > 0)
+                    if (newChangedCount > 0)
                     {
                         // The changed lines are joined with CRLF and no trailing break, so
-                        // InsertLines adds exactly newChangedHost lines.
-                        module.InsertLines(startLine, JoinLines(newLines, commonPrefix, newChangedHost));
+                        // InsertLines adds exactly newChangedCount lines.
+                        module.InsertLines(startLine, JoinLines(newLines, commonPrefix, newChangedCount));
                     }
                 }
                 catch (Exception ex) when (SafeVbe.IsComException(ex))

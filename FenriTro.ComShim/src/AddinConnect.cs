@@ -57,7 +57,7 @@ namespace FenriTro.ComShim
             try
             {
                 var logger = new Logger(TextWriter.Null, LogLevel.Info, ownsWriter: false);
-                var registrar = new ComRegistration("{629503CA-D78C-4C0B-A62A-C577F3E6289C}", "FenriTro.AddIn", RegistrationMode.PerUser, logger);
+                var registrar = new ComRegistration(ComRegistration.DefaultClsid, ComRegistration.DefaultProgId, RegistrationMode.PerUser, logger);
                 registrar.Register();
             }
             catch
@@ -77,7 +77,7 @@ namespace FenriTro.ComShim
             try
             {
                 var logger = new Logger(TextWriter.Null, LogLevel.Info, ownsWriter: false);
-                var registrar = new ComRegistration("{629503CA-D78C-4C0B-A62A-C577F3E6289C}", "FenriTro.AddIn", RegistrationMode.PerUser, logger);
+                var registrar = new ComRegistration(ComRegistration.DefaultClsid, ComRegistration.DefaultProgId, RegistrationMode.PerUser, logger);
                 registrar.Unregister();
             }
             catch

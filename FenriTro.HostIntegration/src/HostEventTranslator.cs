@@ -237,7 +237,7 @@ namespace FenriTro.HostIntegration
                 // Project and module discovery in one enumeration.
                 IReadOnlyList<string> projectIds = _adapter.GetProjectIds();
 
-                HashSet<string> removedIndicator = _knownProjectIds;
+                HashSet<string> previousProjectIds = _knownProjectIds;
                 HashSet<string> projectIdSet = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 Dictionary<string, ModuleState> currentModules = new Dictionary<string, ModuleState>(StringComparer.OrdinalIgnoreCase);
 
@@ -247,7 +247,7 @@ namespace FenriTro.HostIntegration
 
                     // Raised before its modules are read, so handlers see ProjectAdded before the
                     // ModuleChanged events for a new project's modules.
-                    if (!removedIndicator.Contains(projectId))
+                    if (!previousProjectIds.Contains(projectId))
                     {
                         RaiseProjectAdded(projectId);
                     }
@@ -284,7 +284,7 @@ namespace FenriTro.HostIntegration
                     }
                 }
 
-                foreach (string removedId in removedIndicator)
+                foreach (string removedId in previousProjectIds)
                 {
                     if (!projectIdSet.Contains(removedId))
                     {

@@ -486,8 +486,7 @@ namespace FenriTro.HostIntegration.Adapters
             EnsureComThread();
             try
             {
-                var id = _vbe!.GetActiveComponentId();
-                return id;
+                return _vbe!.GetActiveComponentId();
             }
             catch (Exception ex)
             {

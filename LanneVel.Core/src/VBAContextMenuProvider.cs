@@ -1413,10 +1413,10 @@ namespace LanneVel.Core
 
                 // The qualifier may be a library name ("Excel.xlDown",
                 // "VBA.MsgBox").
-                var wildcardHover = TryResolveLibraryMemberHover(qualifier, memberName);
-                if (wildcardHover != null)
+                var libraryHover = TryResolveLibraryMemberHover(qualifier, memberName);
+                if (libraryHover != null)
                 {
-                    return wildcardHover;
+                    return libraryHover;
                 }
 
                 // A user Enum qualifier has no class type; the enum branch below resolves it.

@@ -24,7 +24,7 @@ namespace LanneVel.Core
             {
                 // Zero (no host flag set) is treated like every host, so an unset or cleared value
                 // still labels as "[Office]" rather than an empty "[]".
-                if (OriginHost == VBAHostApplication.AllHosts || OriginHost == 0)
+                if (OriginHost == VBAHostApplication.AllHosts || OriginHost == VBAHostApplication.None)
                 {
                     return "[Office]";
                 }

@@ -7,7 +7,7 @@ using LanneVel.Core;
 namespace LanneVel.SemanticAnalysis
 {
     /// <summary>
-    /// Phase 2 binder: from a parsed <see cref="VBAProject"/> and a <see cref="VBAGlobalScope"/>,
+    /// Declaration binder: from a parsed <see cref="VBAProject"/> and a <see cref="VBAGlobalScope"/>,
     /// builds the project type environment and the per-module / per-procedure symbol tables —
     /// declared types resolved via <see cref="VBATypeResolver"/>, effective visibility via
     /// <see cref="VBAVisibilityResolver"/>, and <c>Option Explicit</c> recorded on

@@ -38,12 +38,12 @@ namespace LanneVel.SemanticAnalysis
             = new ConcurrentDictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
         // Phase 1 incremental binding cache: projectName -> last bound VBAProjectScope
-        private readonly ConcurrentDictionary<string, VBAProjectScope> _phase1Cache
+        private readonly ConcurrentDictionary<string, VBAProjectScope> _projectScopeCache
             = new ConcurrentDictionary<string, VBAProjectScope>(StringComparer.OrdinalIgnoreCase);
 
         // Module fingerprints used to detect which modules changed between Phase-1 runs.
         // projectName -> { moduleName -> sourceHash }
-        private readonly ConcurrentDictionary<string, Dictionary<string, string>> _phase1Fingerprints
+        private readonly ConcurrentDictionary<string, Dictionary<string, string>> _projectFingerprints
             = new ConcurrentDictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
 
         // Module-level incremental cache: "projectName::moduleName" -> last cached module entry.
@@ -332,12 +332,12 @@ namespace LanneVel.SemanticAnalysis
             Dictionary<string, string> currentHashes = ComputeFingerprint(cachedProject);
 
             // The first bind of a project has nothing to compare with, so it takes the full path.
-            if (!_phase1Fingerprints.TryGetValue(cachedProject.Name, out var previousFingerprint))
+            if (!_projectFingerprints.TryGetValue(cachedProject.Name, out var previousFingerprint))
             {
                 // No previous state — full path.
                 var fullModel = VBADeclarationBinder.BindProject(cachedProject, globalScope);
-                _phase1Cache[cachedProject.Name] = fullModel.ProjectScope;
-                _phase1Fingerprints[cachedProject.Name] = currentHashes;
+                _projectScopeCache[cachedProject.Name] = fullModel.ProjectScope;
+                _projectFingerprints[cachedProject.Name] = currentHashes;
                 CommitFreshModuleCacheEntries(cachedProject.Name, fullModel, currentHashes);
                 return fullModel;
             }
@@ -345,7 +345,7 @@ namespace LanneVel.SemanticAnalysis
             // Equal fingerprints with no stored scope fall through, and the full path then
             // rebuilds the scope.
             if (FingerprintsEqual(previousFingerprint, currentHashes)
-                && _phase1Cache.TryGetValue(cachedProject.Name, out VBAProjectScope cachedScope))
+                && _projectScopeCache.TryGetValue(cachedProject.Name, out VBAProjectScope cachedScope))
             {
                 // Fast path — nothing changed; reuse cached scope.
                 globalScope.Projects[cachedProject.Name] = cachedScope;
@@ -378,8 +378,8 @@ namespace LanneVel.SemanticAnalysis
                     if (partialModel != null)
                     {
                         // Partial path succeeded — update stored state and return.
-                        _phase1Cache[cachedProject.Name] = partialModel.ProjectScope;
-                        _phase1Fingerprints[cachedProject.Name] = currentHashes;
+                        _projectScopeCache[cachedProject.Name] = partialModel.ProjectScope;
+                        _projectFingerprints[cachedProject.Name] = currentHashes;
                         return partialModel;
                     }
 
@@ -392,8 +392,8 @@ namespace LanneVel.SemanticAnalysis
 
             // Full path — module renamed/added/removed, no prior Phase-1 cache, or partial declined.
             var model = VBADeclarationBinder.BindProject(cachedProject, globalScope);
-            _phase1Cache[cachedProject.Name] = model.ProjectScope;
-            _phase1Fingerprints[cachedProject.Name] = currentHashes;
+            _projectScopeCache[cachedProject.Name] = model.ProjectScope;
+            _projectFingerprints[cachedProject.Name] = currentHashes;
             CommitFreshModuleCacheEntries(cachedProject.Name, model, currentHashes);
             return model;
         }

@@ -37,11 +37,11 @@ namespace LanneVel.SemanticAnalysis
         private readonly ConcurrentDictionary<string, int> _resultCacheVersion
             = new ConcurrentDictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
-        // Phase 1 incremental binding cache: projectName -> last bound VBAProjectScope
+        // Incremental declaration-binding cache: projectName -> last bound VBAProjectScope
         private readonly ConcurrentDictionary<string, VBAProjectScope> _projectScopeCache
             = new ConcurrentDictionary<string, VBAProjectScope>(StringComparer.OrdinalIgnoreCase);
 
-        // Module fingerprints used to detect which modules changed between Phase-1 runs.
+        // Module fingerprints used to detect which modules changed between declaration-binding runs.
         // projectName -> { moduleName -> sourceHash }
         private readonly ConcurrentDictionary<string, Dictionary<string, string>> _projectFingerprints
             = new ConcurrentDictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
@@ -164,7 +164,7 @@ namespace LanneVel.SemanticAnalysis
                 return cached;
             }
 
-            // Step A: ensure all projects are bound.
+            // Ensure all projects are bound.
             var globalScope = new VBAGlobalScope();
             // Every project in the cache is bound into one fresh global scope, so cross-project
             // lookups below see the current scopes and not scopes from an older run.
@@ -206,7 +206,7 @@ namespace LanneVel.SemanticAnalysis
                 }
             }
 
-            // Step B: statement binding and data flow per module, with source-hash,
+            // Statement binding and data flow per module, with source-hash,
             // referenced-project and dependency gates.
             List<VBACodeModule> moduleSnapshot;
             // Modules are copied under the lock so the loop below does not fail if another thread
@@ -351,7 +351,7 @@ namespace LanneVel.SemanticAnalysis
                 globalScope.Projects[cachedProject.Name] = cachedScope;
                 // The stored scope is put into the new global scope so other projects resolve
                 // against it, but the wrapped module models are new and hold only the declaration
-                // diagnostics; Step B either restores cached models or rebinds.
+                // diagnostics; AnalyzeProjectCore either restores cached models or rebinds.
                 return WrapReusedProjectScope(cachedScope);
             }
 
@@ -390,7 +390,7 @@ namespace LanneVel.SemanticAnalysis
                 }
             }
 
-            // Full path — module renamed/added/removed, no prior Phase-1 cache, or partial declined.
+            // Full path — module renamed/added/removed, no prior cached binding, or partial declined.
             var model = VBADeclarationBinder.BindProject(cachedProject, globalScope);
             _projectScopeCache[cachedProject.Name] = model.ProjectScope;
             _projectFingerprints[cachedProject.Name] = currentHashes;
@@ -490,7 +490,7 @@ namespace LanneVel.SemanticAnalysis
                 }
             }
 
-            // All changed modules validated — commit new Phase-1 entries for them.
+            // All changed modules validated — commit new module cache entries for them.
             foreach (string moduleName in changedModuleNames)
             {
                 VBAModuleScope newScope = model.ProjectScope.FindModule(moduleName);
@@ -499,7 +499,7 @@ namespace LanneVel.SemanticAnalysis
                     SourceCodeHash = currentModuleHashes[moduleName],
                     PublicSurfaceFingerprint = newFingerprints[moduleName],
                     Scope = newScope,
-                    SemanticModel = null // no Phase 3/4 yet
+                    SemanticModel = null // statement binding and data flow have not run yet
                 };
             }
 
@@ -507,7 +507,7 @@ namespace LanneVel.SemanticAnalysis
         }
 
         /// <summary>
-        /// Stores a Phase-1 cache entry for every module of a freshly bound model.
+        /// Stores a module cache entry for every module of a freshly bound model.
         /// </summary>
         private void CommitFreshModuleCacheEntries(string projectName, VBAProjectSemanticModel model, Dictionary<string, string> moduleHashes)
         {
@@ -527,7 +527,7 @@ namespace LanneVel.SemanticAnalysis
                     SourceCodeHash = pair.Value,
                     PublicSurfaceFingerprint = fingerprint,
                     Scope = moduleScope,
-                    SemanticModel = null // not yet a Phase 3/4-complete model
+                    SemanticModel = null // statement binding and data flow have not run yet
                 };
             }
         }

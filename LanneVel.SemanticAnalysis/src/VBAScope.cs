@@ -80,13 +80,13 @@ namespace LanneVel.SemanticAnalysis
     {
         /// <summary>Modules in the rebuilt project scope.</summary>
         public int TotalModules { get; }
-        /// <summary>Public modules whose Phase-2 binding was reused from the cache instead of recomputed.</summary>
-        public int ReusedPhase2Modules { get; }
+        /// <summary>Modules whose statement-binding result was reused from the cache instead of recomputed.</summary>
+        public int ReusedModules { get; }
 
-        public VBASemanticAnalysisStats(int totalModules, int reusedPhase2Modules)
+        public VBASemanticAnalysisStats(int totalModules, int reusedModules)
         {
             TotalModules = totalModules;
-            ReusedPhase2Modules = reusedPhase2Modules;
+            ReusedModules = reusedModules;
         }
     }
 }

@@ -207,12 +207,12 @@ namespace LanneVel.SemanticAnalysis
             var tokenType = tokens[0].Type;
             // The token-type numbers come from the generated VBALexer and must be kept in step
             // with its grammar.
-            if (tokenType >= 9 && tokenType <= 185)
+            if (tokenType >= VBALexer.ACCESS && tokenType <= VBALexer.XOR)
             {
                 return true;
             }
 
-            return tokenType == 171 || tokenType == 73 || tokenType == 108 || tokenType == 116 || tokenType == 117;
+            return tokenType == VBALexer.TRUE || tokenType == VBALexer.FALSE || tokenType == VBALexer.ME || tokenType == VBALexer.NOTHING || tokenType == VBALexer.NULL_;
         }
     }
 }

@@ -994,10 +994,10 @@ namespace LanneVel.SemanticAnalysis
                         return candidate.EffectiveType;
                     }
 
-                    VBAType sameModuleEnumMember = FindEnumMemberTypeInModule(module, name);
-                    if (sameModuleEnumMember != null)
+                    VBAType otherModuleEnumMember = FindEnumMemberTypeInModule(module, name);
+                    if (otherModuleEnumMember != null)
                     {
-                        return sameModuleEnumMember;
+                        return otherModuleEnumMember;
                     }
                 }
 

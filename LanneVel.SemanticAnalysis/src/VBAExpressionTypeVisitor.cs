@@ -1143,12 +1143,12 @@ namespace LanneVel.SemanticAnalysis
             {
                 // Only a COM object explicitly marked late-bound reports SA0302; other
                 // unverifiable qualifiers such as Variant stay silent.
-                if (qualifierType is VBAComObjectType unresolvedComObject && unresolvedComObject.IsLateBound)
+                if (qualifierType is VBAComObjectType lateBoundComObject && lateBoundComObject.IsLateBound)
                 {
                     AddDiagnostic(
                         VBADiagnosticCode.SA0302_LateBoundMemberAccess,
                         VBADiagnosticSeverity.Info,
-                        $"Cannot statically verify '{memberName}' on late-bound object '{unresolvedComObject.Name}'.",
+                        $"Cannot statically verify '{memberName}' on late-bound object '{lateBoundComObject.Name}'.",
                         node);
                 }
                 return VBAUnknownType.Instance;

@@ -22,10 +22,9 @@ namespace LanneVel.SemanticAnalysis
             result.Uses.Clear();
             result.UnassignedReads.Clear();
 
-            var references = moduleModel.References;
             // Only references whose symbol was declared in a procedure scope are analysed.
             // Module-level variables and unresolved references are skipped.
-            foreach (var group in references
+            foreach (var group in moduleModel.References
                 .Where(r => r.Symbol != null && r.Symbol.DeclaringScope is VBAProcedureScope)
                 .GroupBy(r => (VBAProcedureScope)r.Symbol.DeclaringScope))
             {

@@ -252,8 +252,7 @@ namespace LanneVel.SemanticAnalysis
                 }
 
                 // Full binding path: statement binder, then data flow.
-                var parserResult = cachedModule.ParseResult;
-                var parseTree = parserResult?.ParseTree;
+                var parseTree = cachedModule.ParseResult?.ParseTree;
                 // A stale parse tree is not walked, but data flow below still runs on whatever the
                 // declaration binder produced.
                 if (parseTree != null && !cachedModule.IsParseTreeStale)

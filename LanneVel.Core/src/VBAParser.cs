@@ -374,9 +374,9 @@ namespace LanneVel.Core
         {
             var inputStream = new AntlrInputStream(vbaCode);
             var lexer = new VBALexer(inputStream);
-            var lexerErrorListener = new VBAErrorListener();
+            var errorListener = new VBAErrorListener();
             lexer.RemoveErrorListeners();
-            lexer.AddErrorListener(lexerErrorListener);
+            lexer.AddErrorListener(errorListener);
             var tokenStream = new CommonTokenStream(lexer);
             // Fill lexes the whole input now, so lexer errors are recorded even if the parser
             // later bails out.
@@ -397,7 +397,7 @@ namespace LanneVel.Core
                 }
 
                 // Fill has already recorded the lexer's errors with chunk-relative lines.
-                foreach (var error in lexerErrorListener.Errors)
+                foreach (var error in errorListener.Errors)
                     error.Line += lineOffset;
             }
 
@@ -440,7 +440,7 @@ namespace LanneVel.Core
                     // Reset rewinds the token stream to its start; without it the LL pass would
                     // begin where SLL stopped.
                     parser.Reset();
-                    parser.AddErrorListener(lexerErrorListener);
+                    parser.AddErrorListener(errorListener);
                     parser.ErrorHandler = new DefaultErrorStrategy();
                     parser.Interpreter.PredictionMode = PredictionMode.LL;
                     // The LL pass does not stop at the first error: the default strategy recovers
@@ -451,7 +451,7 @@ namespace LanneVel.Core
             else
             {
                 // No two-stage optimisation: always run full LL with error reporting.
-                parser.AddErrorListener(lexerErrorListener);
+                parser.AddErrorListener(errorListener);
                 tree = parser.startRule();
             }
 
@@ -478,8 +478,8 @@ namespace LanneVel.Core
             {
                 ParseTree = tree,
                 Tokens = tokenStream.GetTokens(),
-                Errors = lexerErrorListener.Errors,
-                HasErrors = lexerErrorListener.Errors.Count > 0,
+                Errors = errorListener.Errors,
+                HasErrors = errorListener.Errors.Count > 0,
                 UsedFullContextFallback = usedFullContext
             };
         }

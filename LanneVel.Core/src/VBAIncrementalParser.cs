@@ -310,9 +310,9 @@ namespace LanneVel.Core
             }
 
             // Character offset shift for every token behind this procedure.
-            int beforeCoverage = firstAfterLine <= oldLineCount ? oldStarts[firstAfterLine - 1] : oldSource.Length;
+            int oldFollowingOffset = firstAfterLine <= oldLineCount ? oldStarts[firstAfterLine - 1] : oldSource.Length;
             int beforeCoverageEnd = fragmentStopOffsetExclusive;
-            int charDelta = beforeCoverageEnd - beforeCoverage;
+            int charDelta = beforeCoverageEnd - oldFollowingOffset;
 
             // The token index shift for later tokens comes from the difference
             // between the fragment's token count and the procedure's old count.

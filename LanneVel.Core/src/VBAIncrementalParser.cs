@@ -311,8 +311,7 @@ namespace LanneVel.Core
 
             // Character offset shift for every token behind this procedure.
             int oldFollowingOffset = firstAfterLine <= oldLineCount ? oldStarts[firstAfterLine - 1] : oldSource.Length;
-            int beforeCoverageEnd = fragmentStopOffsetExclusive;
-            int charDelta = beforeCoverageEnd - oldFollowingOffset;
+            int charDelta = fragmentStopOffsetExclusive - oldFollowingOffset;
 
             // The token index shift for later tokens comes from the difference
             // between the fragment's token count and the procedure's old count.

@@ -22,7 +22,7 @@ namespace LanneVel.Core
         /// </summary>
         public static VBAParserWithCache CreateCachedParser()
         {
-            // Each call builds its own cache capped at 5000, so two cached parsers never share
+            // Each call builds its own cache (5000 ms parse timeout), so two cached parsers never share
             // modules.
             var cache = new VBACodeCache(5000);
             var loader = new VBACodeLoader(cache);

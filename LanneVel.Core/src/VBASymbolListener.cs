@@ -432,16 +432,13 @@ namespace LanneVel.Core
 
             // Existing variable or parameter: a resolvable RHS replaces an
             // unknown type, a declared concrete type stays.
-            VBASymbolInfo target = Symbols.Find(s =>
+            // The procedure's own declaration comes first, then a module-level one.
+            VBASymbolInfo FindVariable(string scope) => Symbols.Find(s =>
                 s.Name.Equals(varName, StringComparison.OrdinalIgnoreCase) &&
                 (s.SymbolType == VBASymbolType.Variable ||
                  s.SymbolType == VBASymbolType.Parameter) &&
-                s.Scope.Equals(currentScope, StringComparison.OrdinalIgnoreCase))
-                ?? Symbols.Find(s =>
-                s.Name.Equals(varName, StringComparison.OrdinalIgnoreCase) &&
-                (s.SymbolType == VBASymbolType.Variable ||
-                 s.SymbolType == VBASymbolType.Parameter) &&
-                s.Scope.Equals("Module", StringComparison.OrdinalIgnoreCase));
+                s.Scope.Equals(scope, StringComparison.OrdinalIgnoreCase));
+            VBASymbolInfo target = FindVariable(currentScope) ?? FindVariable("Module");
 
             if (target != null)
             {

@@ -142,7 +142,8 @@ namespace FenriTro.ComShim
                     Directory.CreateDirectory(_stableBackupDirectory);
                 }
 
-                File.Delete(Path.Combine(_stableBackupDirectory, StableMarkerFileName));
+                string markerPath = Path.Combine(_stableBackupDirectory, StableMarkerFileName);
+                File.Delete(markerPath);
 
                 string[] currentFiles = Directory.GetFiles(_baseDirectory, "*.dll");
                 foreach (string sourcePath in currentFiles)
@@ -157,7 +158,6 @@ namespace FenriTro.ComShim
                     File.Copy(sourcePath, targetPath, overwrite: true);
                 }
 
-                string markerPath = Path.Combine(_stableBackupDirectory, StableMarkerFileName);
                 // The marker holds the round-trip UTC time, e.g. 2024-01-02T03:04:05.0000000Z;
                 // only its presence is checked.
                 File.WriteAllText(markerPath, DateTime.UtcNow.ToString("o"));

@@ -187,10 +187,6 @@ namespace FenriTro.HostIntegration
                     {
                         // First poll cycle: record the baseline state.
                         TakeSnapshot();
-                        // Set even when TakeSnapshot returned early while disconnected, so a
-                        // snapshot skipped that way is never retried and the next ticks go
-                        // straight to DetectChanges.
-                        _snapshotTaken = true;
                     }
                     else
                     {
@@ -240,6 +236,7 @@ namespace FenriTro.HostIntegration
                 HashSet<string> previousProjectIds = _knownProjectIds;
                 HashSet<string> projectIdSet = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 Dictionary<string, ModuleState> currentModules = new Dictionary<string, ModuleState>(StringComparer.OrdinalIgnoreCase);
+                HashSet<string> unreadProjectIds = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
                 foreach (string projectId in projectIds)
                 {
@@ -279,6 +276,7 @@ namespace FenriTro.HostIntegration
                         // A project whose module list fails adds nothing to currentModules, so its
                         // modules are dropped from the known set without ModuleRemoved and come
                         // back later as ModuleChanged.
+                        unreadProjectIds.Add(projectId);
                         _logger?.Log(LogLevel.Warning,
                             "Failed to read module names from project '" + projectId + "': " + ex.Message, ex);
                     }
@@ -298,8 +296,8 @@ namespace FenriTro.HostIntegration
                     {
                         ModuleState oldModule = oldEntry.Value;
                         // Modules of a removed project get only ProjectRemoved, not one
-                        // ModuleRemoved each.
-                        if (projectIdSet.Contains(oldModule.ProjectId))
+                        // ModuleRemoved each; those of an unread project get neither.
+                        if (projectIdSet.Contains(oldModule.ProjectId) && !unreadProjectIds.Contains(oldModule.ProjectId))
                         {
                             RaiseModuleRemoved(oldModule.ProjectId, oldModule.ModuleName);
                         }
@@ -386,9 +384,8 @@ namespace FenriTro.HostIntegration
                 }
 
                 _idleTicks++;
-                // _idleTicks goes up on every visible tick, even after a content change, and
-                // resets only on a component switch; with defaults, three ticks at 500 ms, then
-                // 2000 ms.
+                // _idleTicks goes up on every visible tick and resets on a component switch or a
+                // content change; with defaults, three ticks at 500 ms after it, then 2000 ms.
                 int targetInterval = _idleTicks >= IdleTicksBeforeSlowPoll ? MaxIdlePollIntervalMs : MinActivePollIntervalMs;
                 UpdatePollInterval(targetInterval);
             }
@@ -432,6 +429,7 @@ namespace FenriTro.HostIntegration
 
                     if (hadBaseline)
                     {
+                        _idleTicks = 0;
                         RaiseModuleChanged(projectId, moduleName, snapshot);
                     }
                 }
@@ -555,6 +553,8 @@ namespace FenriTro.HostIntegration
                             "Failed to read active module content in initial snapshot: " + ex.Message, ex);
                     }
                 }
+
+                _snapshotTaken = true;
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using FenriTro.Diagnostics;
 using FenriTro.HostIntegration;
 using FenriTro.HostIntegration.Adapters;
@@ -14,18 +16,26 @@ namespace FenriTro.Tests
     {
         private static readonly TimeSpan Ticks = TimeSpan.FromMilliseconds(400);
 
-        /// <summary>Runs the scenario against a listening translator that polls every 20 ms.</summary>
-        private static void Listen(Action<VBE, MessageLoop, List<string>> scenario)
+        /// <summary>
+        /// Runs the scenario against a listening translator that polls every 20 ms (idleMs when idle),
+        /// through a host that the scenario can make busy; connect false leaves the adapter to connect.
+        /// </summary>
+        private static void Listen(Action<VBE, MessageLoop, List<string>, BusyHost> scenario, int idleMs = 20, bool connect = true)
         {
             MessageLoop.RunOnStaThread(loop =>
             {
                 var log = new Logger(TextWriter.Null, LogLevel.Debug, ownsWriter: false);
                 var vbe = StandIn.CreateVbe();
                 using var adapter = new VbeDirectHostAdapter(new ComGuard(log), new LeakTracker(), log);
-                adapter.Connect(vbe);
-                using var translator = new HostEventTranslator(adapter, log, loop)
+                if (connect)
                 {
-                    PollIntervalMs = 20, MinActivePollIntervalMs = 20, MaxIdlePollIntervalMs = 20
+                    adapter.Connect(vbe);
+                }
+
+                var host = new BusyHost(adapter);
+                using var translator = new HostEventTranslator((IHostAdapter)host.GetTransparentProxy(), log, loop)
+                {
+                    PollIntervalMs = 20, MinActivePollIntervalMs = 20, MaxIdlePollIntervalMs = idleMs
                 };
                 var events = new List<string>();
                 translator.ProjectAdded += (s, e) => events.Add("ProjectAdded " + e.ProjectId);
@@ -37,14 +47,36 @@ namespace FenriTro.Tests
                 translator.ActiveComponentChanged += (s, e) => events.Add($"ActiveComponentChanged {e.ProjectId}.{e.ModuleName}");
                 translator.StartListening();
                 loop.Pump(Ticks);
-                scenario(vbe, loop, events);
+                scenario(vbe, loop, events, host);
             });
+        }
+
+        /// <summary>Passes each call on to the adapter, but fails a module list read while Busy, once.</summary>
+        private sealed class BusyHost : RealProxy
+        {
+            public BusyHost(VbeDirectHostAdapter adapter) : base(typeof(IHostAdapter)) => Adapter = adapter;
+
+            public VbeDirectHostAdapter Adapter { get; }
+
+            public bool Busy { get; set; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                if (Busy && call.MethodName == nameof(IHostAdapter.GetModuleNames))
+                {
+                    Busy = false;
+                    return new ReturnMessage(new ComAccessException("The host is busy."), call);
+                }
+
+                return new ReturnMessage(call.MethodBase.Invoke(Adapter, call.Args), null, 0, call.LogicalCallContext, call);
+            }
         }
 
         [Fact]
         public void RaisesEventsForTheUsersChangesInTheVbe()
         {
-            Listen((vbe, loop, events) =>
+            Listen((vbe, loop, events, host) =>
             {
                 var project = vbe.VBProjects.Item(1);
                 var module = project.VBComponents.Item("Module1").CodeModule;
@@ -76,7 +108,7 @@ namespace FenriTro.Tests
         [Fact]
         public void SwitchingTheActiveModule_RaisesNoModuleChangedUntilItIsEdited()
         {
-            Listen((vbe, loop, events) =>
+            Listen((vbe, loop, events, host) =>
             {
                 var components = vbe.VBProjects.Item(1).VBComponents;
                 vbe.MainWindow.Visible = true;
@@ -97,7 +129,7 @@ namespace FenriTro.Tests
         [Fact]
         public void AProjectWithNoModules_IsAddedOnceAndRemoved()
         {
-            Listen((vbe, loop, events) =>
+            Listen((vbe, loop, events, host) =>
             {
                 var empty = vbe.VBProjects.Add("Empty");
                 loop.PumpUntil(() => events.Contains("ProjectAdded Empty"));
@@ -112,7 +144,7 @@ namespace FenriTro.Tests
         [Fact]
         public void ChangesJustBeforeAndAfterASwitch_RaiseModuleChanged()
         {
-            Listen((vbe, loop, events) =>
+            Listen((vbe, loop, events, host) =>
             {
                 var components = vbe.VBProjects.Item(1).VBComponents;
                 vbe.MainWindow.Visible = true;
@@ -132,6 +164,41 @@ namespace FenriTro.Tests
                     new[] { $"ModuleChanged VBAProject.Module1 {StandIn.Module1.Length + 5}", "ModuleChanged VBAProject.Class1 20" },
                     events.FindAll(e => e.StartsWith("ModuleChanged")));
             });
+        }
+
+        [Fact]
+        public void TypingInTheActiveModule_KeepsPollingAtTheActiveRate()
+        {
+            Listen((vbe, loop, events, host) =>
+            {
+                var module = vbe.VBProjects.Item(1).VBComponents.Item("Module1").CodeModule;
+                vbe.MainWindow.Visible = true;
+                module.CodePane.Show();
+                loop.PumpUntil(() => events.Contains("ActiveComponentChanged VBAProject.Module1"));
+                for (var i = 0; i < 30; i++)
+                {
+                    module.ReplaceLine(1, "' edit " + i);
+                    loop.Pump(TimeSpan.FromMilliseconds(50));
+                }
+
+                Assert.True(events.FindAll(e => e.StartsWith("ModuleChanged")).Count > 15, string.Join(", ", events));
+            }, idleMs: 1000);
+        }
+
+        [Fact]
+        public void TheFirstConnectedPollTakesTheBaseline_AndABusyModuleListRemovesNoModule()
+        {
+            Listen((vbe, loop, events, host) =>
+            {
+                host.Adapter.Connect(vbe);
+                loop.Pump(Ticks);
+                Assert.Empty(events);
+
+                host.Busy = true;
+                loop.PumpUntil(() => events.Count >= 2);
+                loop.Pump(Ticks);
+                Assert.Equal(new[] { "ModuleChanged VBAProject.Module1", "ModuleChanged VBAProject.Class1" }, events);
+            }, connect: false);
         }
     }
 }

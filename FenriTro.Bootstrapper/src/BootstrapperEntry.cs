@@ -27,8 +27,6 @@ namespace FenriTro.Bootstrapper
             var leakTracker = new LeakTracker();
             var beepInterceptor = new BeepInterceptor(logger);
             var adapter = CreateAdapter(application, comGuard, leakTracker, logger, beepInterceptor);
-            adapter.Connect(application);
-
             var translator = new HostEventTranslator(adapter, logger, SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext());
             translator.ProjectAdded += (s, e) => logger.Log(LogLevel.Info, $"Project added: {e.ProjectId}");
             translator.ProjectRemoved += (s, e) => logger.Log(LogLevel.Info, $"Project removed: {e.ProjectId}");
@@ -38,13 +36,25 @@ namespace FenriTro.Bootstrapper
             translator.VbeClosed += (s, e) => logger.Log(LogLevel.Info, "VBE closed.");
             translator.ActiveComponentChanged += (s, e) => logger.Log(LogLevel.Info, $"Active component: {e.ProjectId}.{e.ModuleName}");
             var codeCache = new CodeCacheSync(adapter, logger);
-            codeCache.LoadAll();
-            codeCache.Attach(translator);
-            translator.StartListening();
+            var session = new AddinSession(logger, leakTracker, beepInterceptor, adapter, translator, codeCache);
+            try
+            {
+                adapter.Connect(application);
+                codeCache.LoadAll();
+                codeCache.Attach(translator);
+                translator.StartListening();
 
-            new RollbackManager(logger).MarkCurrentAsStable();
+                new RollbackManager(logger).MarkCurrentAsStable();
+            }
+            catch
+            {
+                // A failed start stops and releases what it set going before the error goes up.
+                session.Dispose();
+                throw;
+            }
+
             logger.Log(LogLevel.Info, $"FenriTro started for {adapter.HostType}.");
-            return new AddinSession(logger, leakTracker, beepInterceptor, adapter, translator, codeCache);
+            return session;
         }
 
         public static void Stop(IDisposable instance)

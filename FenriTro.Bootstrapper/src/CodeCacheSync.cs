@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using FenriTro.Diagnostics;
 using FenriTro.HostIntegration;
 using FenriTro.WorkspaceModel;
@@ -65,9 +66,10 @@ namespace FenriTro.Bootstrapper
 
         private void LoadProject(string projectId)
         {
+            var isFromAddin = _adapter.GetAddInModuleSnapshots().Any(s => string.Equals(s.ProjectId, projectId, StringComparison.OrdinalIgnoreCase));
             foreach (var snapshot in _adapter.GetModuleSnapshots(projectId))
             {
-                Update(snapshot);
+                Update(snapshot, isFromAddin);
             }
 
             Analyse(projectId);
@@ -75,12 +77,13 @@ namespace FenriTro.Bootstrapper
 
         /// <summary>
         /// A full parse, since statement binding skips a tree left stale by an incremental one.
-        /// Returns false when the text was unchanged, so the cache kept its entry.
+        /// Returns false when the text was unchanged, so the cache kept its entry. A module already
+        /// cached keeps its add-in mark.
         /// </summary>
         private bool Update(IDocumentSnapshot snapshot, bool isFromAddin = false)
         {
             var before = Cache.GetModule(snapshot.ProjectId, snapshot.ModuleName);
-            return Cache.AddOrUpdateModule(snapshot.ProjectId, snapshot.ModuleName, snapshot.Content, MapModuleType(snapshot.ModuleKind), isFromAddin, forceFullParse: true) != before;
+            return Cache.AddOrUpdateModule(snapshot.ProjectId, snapshot.ModuleName, snapshot.Content, MapModuleType(snapshot.ModuleKind), before?.IsFromAddin ?? isFromAddin, forceFullParse: true) != before;
         }
 
         private void Analyse(string projectId)

@@ -76,6 +76,48 @@ namespace FenriTro.Tests
             });
         }
 
+        [Fact]
+        public void AStartFailingAtItsLastStep_LeavesNothingRunning()
+        {
+            MessageLoop.RunOnStaThread(loop =>
+            {
+                var backup = Path.Combine(Path.GetDirectoryName(typeof(AddinConnect).Assembly.Location)!, "StableBackup");
+                if (Directory.Exists(backup))
+                {
+                    Directory.Delete(backup, recursive: true);
+                }
+
+                File.WriteAllText(backup, "a read-only install folder");
+                try
+                {
+                    using var log = new AddinLog();
+                    var vbe = StandIn.CreateVbe();
+                    vbe.MainWindow.Visible = true;
+                    var module = vbe.VBProjects.Item(1).VBComponents.Item("Module1").CodeModule;
+                    module.CodePane.Show();
+                    var addin = new AddinConnect();
+                    Array custom = Array.Empty<object>();
+
+                    addin.OnConnection(vbe, ext_ConnectMode.ext_cm_AfterStartup, new AddIn("FenriTro.AddIn"), ref custom);
+                    addin.OnStartupComplete(ref custom);
+                    Assert.False(addin.IsBootstrapperRunning);
+                    Assert.NotNull(addin.LastBootstrapError);
+                    loop.Pump(TimeSpan.FromMilliseconds(1500));
+                    module.InsertLines(4, "    count = 1");
+                    loop.Pump(TimeSpan.FromMilliseconds(1500));
+                    addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+
+                    var written = log.ReadNew();
+                    Assert.DoesNotContain("Module changed", written);
+                    Assert.Equal(2, Regex.Matches(written, "FenriTro stopped; COM wrappers still held: 0.").Count);
+                }
+                finally
+                {
+                    File.Delete(backup);
+                }
+            });
+        }
+
         /// <summary>Excel with trust access to the VBA project object model turned off.</summary>
         public sealed class RefusingExcel
         {
@@ -111,6 +153,44 @@ namespace FenriTro.Tests
                     Assert.Equal(module.Lines(1, module.CountOfLines), session.CodeCache.Cache.GetModule("VBAProject", "Module1")!.SourceCode);
                     Assert.Contains("Diagnostic VBAProject.Module1(4,4) SA0001_UndeclaredVariable: Variable 'count' is not declared.", log.ReadNew());
                     Assert.True(session.CodeCache.Cache.GetModule("Tools", "Module1")!.IsFromAddin);
+                }
+                finally
+                {
+                    addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
+                }
+            });
+        }
+    }
+
+    [Collection(nameof(AddinConnect))]
+    public class AddinModuleTests
+    {
+        [Fact]
+        public void AddinModules_StayAddinModules_WhenAProjectIsAddedOrAModuleEdited()
+        {
+            MessageLoop.RunOnStaThread(loop =>
+            {
+                using var log = new AddinLog();
+                var vbe = StandIn.CreateVbe();
+                vbe.MainWindow.Visible = true;
+                var tool = vbe.VBProjects.Item(3).VBComponents.Item("Module1").CodeModule;
+                tool.CodePane.Show();
+                var addin = new AddinConnect();
+                Array custom = Array.Empty<object>();
+                addin.OnConnection(vbe, ext_ConnectMode.ext_cm_AfterStartup, new AddIn("FenriTro.AddIn"), ref custom);
+                try
+                {
+                    loop.PumpUntil(() => log.ReadNew().Contains("Initial VBE state"));
+                    var more = vbe.VBProjects.Add("MoreTools");
+                    more.Type = 2;
+                    more.VBComponents.Add(ComponentType.StdModule).CodeModule.InsertLines(1, "Sub More()\r\nEnd Sub");
+                    tool.InsertLines(2, "    Beep");
+                    loop.PumpUntil(() => log.ReadNew().Contains("Analysed MoreTools") && log.ReadNew().Contains("Module changed: Tools.Module1"));
+
+                    var cache = ((BootstrapperEntry.AddinSession)typeof(AddinConnect).GetField("_bootstrapper", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(addin)).CodeCache.Cache;
+                    Assert.True(cache.GetModule("MoreTools", "Module1")!.IsFromAddin);
+                    Assert.Contains("Beep", cache.GetModule("Tools", "Module1")!.SourceCode);
+                    Assert.True(cache.GetModule("Tools", "Module1")!.IsFromAddin);
                 }
                 finally
                 {

@@ -425,7 +425,7 @@ namespace LanneVel.Core
                 {
                     _pendingLateBoundAssignments.Add(
                         new PendingLateBoundAssignment(
-                            _currentCallableSymbol, chainRootName, chainMemberPath));
+                            _currentCallableSymbol, currentScope, chainRootName, chainMemberPath));
                 }
                 return;
             }
@@ -449,7 +449,7 @@ namespace LanneVel.Core
                 else if (chainRootName != null)
                 {
                     _pendingLateBoundAssignments.Add(
-                        new PendingLateBoundAssignment(target, chainRootName, chainMemberPath));
+                        new PendingLateBoundAssignment(target, currentScope, chainRootName, chainMemberPath));
                 }
                 return;
             }
@@ -485,7 +485,7 @@ namespace LanneVel.Core
                 };
                 Symbols.Add(synthesized);
                 _pendingLateBoundAssignments.Add(
-                    new PendingLateBoundAssignment(synthesized, chainRootName, chainMemberPath));
+                    new PendingLateBoundAssignment(synthesized, currentScope, chainRootName, chainMemberPath));
             }
         }
 
@@ -511,8 +511,8 @@ namespace LanneVel.Core
         }
 
         /// <summary>
-        /// Extracts the ProgId from CreateObject("ProgId") or
-        /// GetObject(Path, "ProgId"): the last argument, which must be a
+        /// Extracts the ProgId from CreateObject("ProgId"[, Server]) or
+        /// GetObject(Path, "ProgId"): the class argument, which must be a
         /// string literal. Returns null for any other form, non-literal
         /// arguments or an empty result.
         /// </summary>
@@ -540,8 +540,8 @@ namespace LanneVel.Core
             // GetObject(Path) carries no ProgId.
             if (isGetObject && args.Length < 2) return null;
 
-            // The class argument is the LAST one; it must be a string literal.
-            return ExtractStringLiteralValue(args[args.Length - 1]);
+            // CreateObject takes the class first, GetObject second; it must be a string literal.
+            return ExtractStringLiteralValue(args[isCreateObject ? 0 : 1]);
         }
 
         private static string ExtractStringLiteralValue(Generated.VBAParser.Subscript_Context subscript)
@@ -751,6 +751,7 @@ namespace LanneVel.Core
         private VBASymbolInfo FindLateBoundSource(PendingLateBoundAssignment pending)
         {
             VBASymbolInfo moduleFallback = null;
+            var localWaiting = false;
             foreach (var candidate in Symbols)
             {
                 // The target itself is skipped so that "Set a = a" or a synthesized "a" can never
@@ -760,20 +761,22 @@ namespace LanneVel.Core
                 if (candidate.SymbolType != VBASymbolType.Variable &&
                     candidate.SymbolType != VBASymbolType.Parameter &&
                     candidate.SymbolType != VBASymbolType.Function) continue;
-                // An untyped candidate is skipped, not returned, so a later declaration with the
-                // same name and a concrete type can still be chosen in a later round once it has
-                // been narrowed.
+                var isLocal = candidate.Scope.Equals(pending.Scope, StringComparison.OrdinalIgnoreCase);
+                // An untyped candidate is skipped, not returned, so it can still be chosen in a
+                // later round once it has been narrowed; until then a local one hides the module
+                // fallback.
                 if (string.IsNullOrEmpty(candidate.DataType) ||
                     candidate.DataType.Equals("Variant", StringComparison.OrdinalIgnoreCase) ||
                     candidate.DataType.Equals("Object", StringComparison.OrdinalIgnoreCase))
                 {
+                    localWaiting |= isLocal;
                     continue;
                 }
 
                 // VBA scoping: the source of an alias assignment is either a
-                // declaration in the same Sub/Function (or the own name of a
-                // value-returning one) or a module-level declaration.
-                if (candidate.Scope.Equals(pending.Target.Scope, StringComparison.OrdinalIgnoreCase))
+                // declaration in the Sub/Function where the Set stands or a
+                // module-level declaration (such as a function's own name).
+                if (isLocal)
                 {
                     return candidate;
                 }
@@ -783,22 +786,26 @@ namespace LanneVel.Core
                     moduleFallback = candidate;
                 }
             }
-            return moduleFallback;
+            return localWaiting ? null : moduleFallback;
         }
 
         private sealed class PendingLateBoundAssignment
         {
             private static readonly string[] EmptyPath = Array.Empty<string>();
 
-            public PendingLateBoundAssignment(VBASymbolInfo target, string sourceName,
+            public PendingLateBoundAssignment(VBASymbolInfo target, string scope, string sourceName,
                 IReadOnlyList<string> memberPath = null)
             {
                 Target = target;
+                Scope = scope;
                 SourceName = sourceName;
                 MemberPath = memberPath ?? EmptyPath;
             }
 
             public VBASymbolInfo Target { get; }
+
+            /// <summary>The procedure where the Set stands, whose declarations come first.</summary>
+            public string Scope { get; }
 
             /// <summary>Chain root of the RHS (e.g. "wb" in "wb.Sheets(&quot;Sheet1&quot;)").</summary>
             public string SourceName { get; }

@@ -162,6 +162,15 @@ namespace LanneVel.Tests
             Assert.Equal(("Worksheet", "Object"), (Find("late").DataType, Find("late").DeclaredDataType));
             Assert.Equal("Worksheet", Find("ws").DataType);
             Assert.Equal(new[] { "Object", "Collection" }, symbols.Where(s => s.Name == "d").Select(s => s.DataType));
+
+            var scoped = new VBAParser().GetSymbols(
+                "Private m As Object\nPrivate src As Range\n" +
+                "Function GetSheet() As Object\n  Dim ws As Worksheet\n  Set GetSheet = ws\nEnd Function\n" +
+                "Sub A()\n  Dim wb As Workbook\n  Set m = wb.Worksheets(1)\nEnd Sub\n" +
+                "Sub C()\n  Dim wb As Workbook\n  Dim src As Object\n  Set src = wb.Worksheets(1)\n  Set alias = src\n" +
+                "  Set dict = CreateObject(\"Scripting.Dictionary\", \"FileServer\")\nEnd Sub\n");
+            Assert.Equal(new[] { "Worksheet", "Worksheet", "Worksheet", "Scripting.Dictionary" },
+                new[] { "GetSheet", "m", "alias", "dict" }.Select(n => scoped.Single(s => s.Name == n).DataType));
         }
 
         [Fact]

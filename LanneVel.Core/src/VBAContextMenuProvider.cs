@@ -581,7 +581,8 @@ namespace LanneVel.Core
                         return new HoverInfo
                         {
                             Title = localSymbol.Name,
-                            Description = BuildSymbolDescription(localSymbol, contextSymbols)
+                            Description = BuildSymbolDescription(localSymbol, contextSymbols),
+                            DefinitionSymbol = GetGoToDefinitionSymbol(localSymbol)
                         };
                     }
                 }
@@ -907,12 +908,14 @@ namespace LanneVel.Core
 
                 case VBASymbolType.Parameter:
                     sb.Append(FormatParameter(symbol));
-                    // The parent is matched by name only, across all modules. When same-named
-                    // procedures exist in several modules, the first in list order is named.
-                    var parentFunction = allSymbols?.FirstOrDefault(s =>
+                    // The parent is matched by name, in the parameter's own module first, then in
+                    // list order across all modules.
+                    var parentFunction = allSymbols?.Where(s =>
                         s.Name.Equals(symbol.Scope, StringComparison.OrdinalIgnoreCase) &&
                         (s.SymbolType == VBASymbolType.Function || s.SymbolType == VBASymbolType.Sub ||
-                         s.SymbolType == VBASymbolType.Property || s.SymbolType == VBASymbolType.Event));
+                         s.SymbolType == VBASymbolType.Property || s.SymbolType == VBASymbolType.Event))
+                        .OrderBy(s => string.Equals(s.ModuleName, symbol.ModuleName, StringComparison.OrdinalIgnoreCase) ? 0 : 1)
+                        .FirstOrDefault();
                     if (parentFunction != null)
                     {
                         sb.Append("\n\nParameter of: ");
@@ -1081,7 +1084,7 @@ namespace LanneVel.Core
             }
 
             // Procedure-local symbols of other modules are never visible. A module-level symbol is
-            // visible unless it is marked Private.
+            // visible when it is public.
             return string.Equals(symbol.Scope, "Module", StringComparison.OrdinalIgnoreCase)
                    && IsPublicSymbol(symbol);
         }
@@ -1127,8 +1130,14 @@ namespace LanneVel.Core
         /// <returns><c>true</c> if the symbol is public; otherwise <c>false</c>.</returns>
         private static bool IsPublicSymbol(VBASymbolInfo? symbol)
         {
-            // Having no modifiers counts as public. This includes a null symbol, which therefore
-            // returns true.
+            // A variable or constant is public only when marked Public or Global.
+            if (symbol?.SymbolType == VBASymbolType.Variable || symbol?.SymbolType == VBASymbolType.Constant)
+            {
+                return symbol.Modifiers?.Any(m => m.Equals("Public", StringComparison.OrdinalIgnoreCase) || m.Equals("Global", StringComparison.OrdinalIgnoreCase)) == true;
+            }
+
+            // Any other symbol with no modifiers counts as public. This includes a null symbol,
+            // which therefore returns true.
             if (symbol?.Modifiers == null || symbol.Modifiers.Count == 0)
             {
                 return true;

@@ -114,6 +114,23 @@ namespace LanneVel.Tests
         }
 
         [Fact]
+        public void GetHoverInfoForWord_PrefersTheOwnModulesParentAndPublicDeclarations_AndLinksLocals()
+        {
+            var cache = CacheWith("Sheet1", "Private Sub Worksheet_Change(ByVal Target As Range)\nEnd Sub\n");
+            cache.AddOrUpdateModule("P", "Sheet2", "Private Sub Worksheet_Change(ByVal Target As Range)\n    x = Target\nEnd Sub\n");
+            cache.AddOrUpdateModule("P", "A", "Dim total As Long\nConst LIMIT = 5\nSub Foo()\n    Dim x As Long\n    x = total\nEnd Sub\n");
+            cache.AddOrUpdateModule("P", "B", "Public total As Double\nPublic Const LIMIT = 10\n");
+            cache.AddOrUpdateModule("P", "C", "Sub Bar()\n    y = total + LIMIT\nEnd Sub\n");
+            var provider = new VBAContextMenuProvider(cache);
+            HoverInfo Hover(string word, string module, int line) => provider.GetHoverInfoForWord(word, cache.GetAllSymbols(), null, module, line)!;
+
+            Assert.Contains("Parameter of: Worksheet_Change in Sheet2", Hover("Target", "Sheet2", 2).Description);
+            var x = Hover("x", "A", 5).DefinitionSymbol!;
+            Assert.Equal(("A", 4), (x.ModuleName, x.Line));
+            Assert.Equal(new[] { "B", "B" }, new[] { "total", "LIMIT" }.Select(w => Hover(w, "C", 2).DefinitionSymbol!.ModuleName));
+        }
+
+        [Fact]
         public void GetSignatureHelp_FindsInnermostCallAndActiveParameter()
         {
             var provider = new VBAContextMenuProvider();

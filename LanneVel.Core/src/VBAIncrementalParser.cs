@@ -336,6 +336,17 @@ namespace LanneVel.Core
             // found.
             int tokenIndexDeltaAfter = fragmentTokens.Count - tokensInBodyOld;
 
+            // The listener's Set inference reads and narrows module-level symbols and other
+            // procedures' return types, so a procedure that holds a Set before or after the edit,
+            // or whose name or return type changes, is not local.
+            if (!string.Equals(fragmentProcedure.Name, proc.Name, StringComparison.Ordinal)
+                || !string.Equals(fragmentProcedure.DataType, proc.DataType, StringComparison.Ordinal)
+                || cachedModule.TokenContexts.Any(t => t.Line >= proc.Line && t.Line <= proc.EndLine && t.TokenType == "SET")
+                || fragmentTokens.Any(t => t.TokenType == "SET"))
+            {
+                return false;
+            }
+
             // Only the splice can fail, and it fails before anything is returned, so the cached
             // module is never touched on a false result.
             List<VBASymbolInfo> newSymbols = SpliceSymbols(cachedModule.Symbols, fragmentData.Symbols, proc, lineDelta);

@@ -78,6 +78,23 @@ namespace LanneVel.Tests
             Assert.Equal(VBAParseKind.Full, cache.AddOrUpdateModule("P", "M", Source.Replace("x = 1", "x = 2")).LastParseKind);
         }
 
+        [Theory]
+        [InlineData("    Set m = New Collection\n", "")]
+        [InlineData("GetSheet() As Object\n", "GetSheet() As Object\n    Set m = New Collection\n")]
+        [InlineData("GetSheet() As Object", "GetSheet() As Worksheet")]
+        [InlineData("GetBook() As", "GetBook2() As")]
+        public void AddOrUpdateModule_EditOfAProcedureThatSetInferenceReads_GivesTheFullParsesSymbols(string before, string after)
+        {
+            const string source = "Option Explicit\nPrivate m As Object\nSub A()\n    Dim x As Long\n    Set m = New Collection\nEnd Sub\n" +
+                "Function GetSheet() As Object\nEnd Function\nFunction GetBook() As Worksheet\nEnd Function\n" +
+                "Sub B()\n    Set y = GetSheet\n    Set z = GetBook\nEnd Sub\n";
+            var cache = new VBACodeCache();
+            cache.AddOrUpdateModule("P", "M", source);
+            var edited = source.Replace(before, after);
+
+            Assert.Equal(new VBACodeCache().AddOrUpdateModule("P", "M", edited).Symbols.Select(Key), cache.AddOrUpdateModule("P", "M", edited).Symbols.Select(Key));
+        }
+
         [Fact]
         public void AddOrUpdateModule_TimedOutParse_IsRetriedOnlyUpToTheLimit()
         {

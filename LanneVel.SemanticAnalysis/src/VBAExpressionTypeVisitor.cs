@@ -69,7 +69,7 @@ namespace LanneVel.SemanticAnalysis
                 if (symbol != null)
                 {
                     RecordReference(symbol, context, VBAReferenceKind.Write);
-                    return Record(context, symbol.EffectiveType);
+                    return Record(context, symbol.DeclaredType);
                 }
             }
 

@@ -31,6 +31,13 @@ namespace LanneVel.SemanticAnalysis.Tests
         }
 
         [Fact]
+        public void SecondSetOfAnObjectToAnotherClass_IsAccepted()
+        {
+            Assert.Empty(Analyze(("A", "Option Explicit", VBAModuleType.ClassModule), ("B", "Option Explicit", VBAModuleType.ClassModule),
+                ("M", "Sub S()\n Dim o As Object\n Set o = New A\n Set o = New B\nEnd Sub", Std)).AllDiagnostics);
+        }
+
+        [Fact]
         public void ParamArrayElements_GetNoByRefCheck()
         {
             Assert.Empty(Analyze("Sub LogAll(ParamArray items() As Variant)\nEnd Sub\nSub S()\n LogAll 1, \"two\"\nEnd Sub").AllDiagnostics);

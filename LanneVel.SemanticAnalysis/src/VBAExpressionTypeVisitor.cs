@@ -679,8 +679,10 @@ namespace LanneVel.SemanticAnalysis
                 {
                     resolved = ResolveUnqualifiedName(name, context);
                     // An unqualified name that is not a procedure but resolves to an array is
-                    // indexed, so A(1) gives the element type.
-                    if (resolved is VBAArrayType arrayType)
+                    // indexed, so A(1) gives the element type; a built-in function's parentheses
+                    // hold its arguments, so its array result is kept.
+                    if (resolved is VBAArrayType arrayType && (NameResolvesToDataSymbol(name)
+                        || !VBABuiltInFunctionCatalog.Instance.ContainsFunction(name)))
                     {
                         resolved = arrayType.ElementType;
                     }

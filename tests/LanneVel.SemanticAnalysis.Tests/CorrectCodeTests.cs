@@ -24,10 +24,12 @@ namespace LanneVel.SemanticAnalysis.Tests
                 ("M", "Sub S()\n Dim w As Widget\n Set w = New Widget\n w.Color = 255\nEnd Sub", Std)).AllDiagnostics);
         }
 
-        [Fact]
-        public void BuiltInFunctionReturningAnArray_IsNotSubscripted()
+        [Theory]
+        [InlineData("Split(text, \",\")")]
+        [InlineData("Split(text, \" \", , vbTextCompare)")]
+        public void BuiltInFunctionReturningAnArray_IsNotSubscripted(string call)
         {
-            Assert.Empty(Analyze("Sub S(ByVal text As String)\n Dim parts() As String\n parts = Split(text, \",\")\nEnd Sub").AllDiagnostics);
+            Assert.Empty(Analyze($"Sub S(ByVal text As String)\n Dim parts() As String\n parts = {call}\nEnd Sub").AllDiagnostics);
         }
 
         [Fact]

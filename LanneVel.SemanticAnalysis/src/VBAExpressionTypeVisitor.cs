@@ -405,7 +405,8 @@ namespace LanneVel.SemanticAnalysis
             }
             if (context.INTEGERLITERAL() != null || context.SHORTLITERAL() != null)
             {
-                return VBAPrimitiveType.Integer;
+                // Up to 32767 the lexer gives a SHORTLITERAL, an Integer; a larger whole number is a Long.
+                return context.SHORTLITERAL() != null ? VBAPrimitiveType.Integer : VBAPrimitiveType.Long;
             }
 
             return VBAUnknownType.Instance;

@@ -141,6 +141,7 @@ namespace LanneVel.SemanticAnalysis.Tests
         [Theory]
         [InlineData("i + l", "Long")]
         [InlineData("i & l", "String")]
+        [InlineData("40000", "Long")]
         [InlineData("c.Child.Total", "Double")]
         [InlineData("CreateObject(\"Scripting.Dictionary\")", "Dictionary")]
         [InlineData("VBA.vbTab", "String")]

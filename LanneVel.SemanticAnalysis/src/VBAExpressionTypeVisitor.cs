@@ -587,11 +587,11 @@ namespace LanneVel.SemanticAnalysis
                 return null;
             }
 
-            // The ProgID is taken from the last argument, so GetObject("path",
-            // "Excel.Application") and CreateObject("Excel.Application") both read
-            // "Excel.Application"; GetObject needs at least two arguments because with one the
-            // class comes from the file, not a literal.
-            string progId = ExtractStringLiteralValue(arguments[arguments.Length - 1]);
+            // The ProgID is CreateObject's first argument and GetObject's second, so
+            // CreateObject("Excel.Application", "Server") and GetObject("path",
+            // "Excel.Application") both read "Excel.Application"; GetObject needs at least two
+            // arguments because with one the class comes from the file, not a literal.
+            string progId = ExtractStringLiteralValue(arguments[isCreateObject ? 0 : 1]);
             if (string.IsNullOrEmpty(progId))
             {
                 return null;

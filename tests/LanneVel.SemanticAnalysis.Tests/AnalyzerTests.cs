@@ -144,6 +144,7 @@ namespace LanneVel.SemanticAnalysis.Tests
         [InlineData("40000", "Long")]
         [InlineData("c.Child.Total", "Double")]
         [InlineData("CreateObject(\"Scripting.Dictionary\")", "Dictionary")]
+        [InlineData("CreateObject(\"Scripting.Dictionary\", \"FileServer\")", "Dictionary")]
         [InlineData("VBA.vbTab", "String")]
         public void ExpressionTypes(string expression, string expected)
         {

@@ -998,7 +998,8 @@ namespace LanneVel.SemanticAnalysis
                     }
 
                     VBAType otherModuleEnumMember = FindEnumMemberTypeInModule(module, name);
-                    if (otherModuleEnumMember != null)
+                    if (otherModuleEnumMember != null &&
+                        module.GetTypeVisibility(otherModuleEnumMember.Name) != VBASymbolVisibility.Private)
                     {
                         return otherModuleEnumMember;
                     }

@@ -27,6 +27,7 @@ namespace LanneVel.SemanticAnalysis.Tests
 
         [Theory]
         [InlineData("Option Explicit\nSub S()\n x = 1\nEnd Sub", VBADiagnosticCode.SA0001_UndeclaredVariable)]
+        [InlineData("Option Explicit\nSub S()\n Dim n\n n = eA\nEnd Sub", VBADiagnosticCode.SA0001_UndeclaredVariable)]
         [InlineData("Dim a As Long\nDim a As Long", VBADiagnosticCode.SA0002_DuplicateDeclaration)]
         [InlineData("Sub S()\n Dim o As Object\n Set o = New Nope\nEnd Sub", VBADiagnosticCode.SA0003_UndefinedType)]
         [InlineData(Udt + "Sub S()\n Dim t As T\n Dim n As Long\n n = t\nEnd Sub", VBADiagnosticCode.SA0101_TypeMismatch)]
@@ -37,7 +38,7 @@ namespace LanneVel.SemanticAnalysis.Tests
         [InlineData("Sub S()\n Dim o As Object\n Dim n As Long\n Set o = CreateObject(\"Scripting.Dictionary\")\n n = o.Count\nEnd Sub", VBADiagnosticCode.SA0302_LateBoundMemberAccess)]
         public void AnalyzeProject_ReportsEachDiagnosticOnItsModule(string code, VBADiagnosticCode expected)
         {
-            var model = Analyze(("Clean", "Option Explicit\nPublic Function Twice(ByVal n As Long) As Long\n Twice = n * 2\nEnd Function", VBAModuleType.StandardModule),
+            var model = Analyze(("Clean", "Option Explicit\nPrivate Enum E\n eA\nEnd Enum\nPublic Function Twice(ByVal n As Long) As Long\n Twice = n * 2\nEnd Function", VBAModuleType.StandardModule),
                 ("M", code, VBAModuleType.StandardModule));
 
             Assert.Equal(expected, Assert.Single(model.GetModule("M").Diagnostics).Code);

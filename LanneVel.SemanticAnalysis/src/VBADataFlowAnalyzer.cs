@@ -1,13 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
+using LanneVel.Core;
 
 namespace LanneVel.SemanticAnalysis
 {
     /// <summary>
     /// Derives basic def/use data flow from the binder's resolved symbol references, in source order:
     /// each <see cref="VBAReferenceKind.Write"/> is a definition; each <see cref="VBAReferenceKind.Read"/>
-    /// is a use. A use of a variable that has never been written in source order (not a parameter — those
-    /// arrive already defined) is recorded as a <b>possibly-unassigned read</b>.
+    /// is a use. A use of a variable that has never been written in source order (not a parameter or a
+    /// constant — those arrive already defined) is recorded as a <b>possibly-unassigned read</b>.
     ///
     /// This is a deliberately source-order–based heuristic, not real control-flow analysis.
     /// </summary>
@@ -31,8 +32,9 @@ namespace LanneVel.SemanticAnalysis
                 // Line gives source order. Within a line the references keep the order they were
                 // recorded in, so in c = c + 1 the read on the right comes before the write.
                 var ordered = group.OrderBy(r => r.Line).ToList();
-                // Parameters arrive already defined.
-                var everWritten = new HashSet<VBABoundSymbol>();
+                // Parameters and constants arrive already defined.
+                var everWritten = new HashSet<VBABoundSymbol>(
+                    group.Key.Symbols.Values.Where(s => s.Kind == VBASymbolType.Constant));
                 foreach (var param in group.Key.Parameters)
                 {
                     everWritten.Add(param);

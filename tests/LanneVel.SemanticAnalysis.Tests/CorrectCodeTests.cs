@@ -94,6 +94,12 @@ namespace LanneVel.SemanticAnalysis.Tests
         }
 
         [Fact]
+        public void DataFlow_CountsALocalConstantAsAssigned()
+        {
+            Assert.Empty(Analyze("Sub S()\n Dim i As Long\n Const LIMIT As Long = 10\n For i = 1 To LIMIT\n Next\nEnd Sub").GetModule("M").DataFlow.UnassignedReads);
+        }
+
+        [Fact]
         public void DivisionAndHexLiterals_AreTypedAsInVba()
         {
             var model = Analyze("Sub S()\n Dim i As Integer, l As Long, d As Double\n l = l / 2\n l = d \\ 2\n i = &HFF\nEnd Sub");

@@ -240,7 +240,10 @@ namespace LanneVel.SemanticAnalysis
 
         public override VBAType VisitVsMod(VBAParser.VsModContext context)
         {
-            return Record(context, PromoteNumeric(VisitBinaryOperands(context.valueStmt())));
+            VBAType type = PromoteNumeric(VisitBinaryOperands(context.valueStmt()));
+            // Mod rounds its operands to whole numbers, as '\' does, so non-integral operands give a Long.
+            return Record(context, type is VBAPrimitiveType primitive && primitive.NumericRank > VBAPrimitiveType.LongLong.NumericRank
+                ? VBAPrimitiveType.Long : type);
         }
 
         public override VBAType VisitVsAddMinus(VBAParser.VsAddMinusContext context)

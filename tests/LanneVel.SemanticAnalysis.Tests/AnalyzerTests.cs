@@ -142,6 +142,7 @@ namespace LanneVel.SemanticAnalysis.Tests
         [Theory]
         [InlineData("i + l", "Long")]
         [InlineData("i & l", "String")]
+        [InlineData("c.Total Mod 2", "Long")]
         [InlineData("40000", "Long")]
         [InlineData("c.Child.Total", "Double")]
         [InlineData("CreateObject(\"Scripting.Dictionary\")", "Dictionary")]

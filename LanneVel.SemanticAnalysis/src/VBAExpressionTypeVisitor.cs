@@ -645,7 +645,7 @@ namespace LanneVel.SemanticAnalysis
             }
 
             VBAModuleScope qualifierModule = qualifierType is VBAClassType classType
-                ? _projectScope?.FindModule(classType.ModuleName)
+                ? FindClassModule(classType)
                 : null;
             return qualifierModule?.FindProcedure(name);
         }
@@ -695,7 +695,7 @@ namespace LanneVel.SemanticAnalysis
             else
             {
                 VBAModuleScope qualifierModule = qualifierType is VBAClassType classType
-                    ? _projectScope?.FindModule(classType.ModuleName)
+                    ? FindClassModule(classType)
                     : null;
                 VBAProcedureScope memberCallee = qualifierModule?.FindProcedure(name);
                 if (memberCallee != null)
@@ -1116,6 +1116,14 @@ namespace LanneVel.SemanticAnalysis
             return null;
         }
 
+        /// <summary>The module of a class type, in the referenced project the type names or else in this project.</summary>
+        private VBAModuleScope FindClassModule(VBAClassType classType)
+        {
+            VBAProjectScope project = _projectScope?.ReferencedProjects.FirstOrDefault(p =>
+                p.Name.Equals(classType.ProjectName, StringComparison.OrdinalIgnoreCase)) ?? _projectScope;
+            return project?.FindModule(classType.ModuleName);
+        }
+
         private static VBAType FindEnumMemberTypeInModule(VBAModuleScope moduleScope, string memberName)
         {
             if (moduleScope == null)
@@ -1163,7 +1171,7 @@ namespace LanneVel.SemanticAnalysis
 
             if (qualifierType is VBAClassType classType)
             {
-                VBAModuleScope owningModule = _projectScope?.FindModule(classType.ModuleName);
+                VBAModuleScope owningModule = FindClassModule(classType);
                 VBABoundSymbol symbol = owningModule != null
                     ? FindMemberInModule(owningModule, memberName, _moduleScope)
                     : null;

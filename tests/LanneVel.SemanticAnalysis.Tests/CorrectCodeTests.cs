@@ -59,6 +59,15 @@ namespace LanneVel.SemanticAnalysis.Tests
         }
 
         [Fact]
+        public void ModuleOfAReferencedProject_QualifiesItsMembers()
+        {
+            var cache = Cache(("M", "Sub S()\n Dim a As Long\n a = Utils.Twice(2)\n a = Utils.Total\nEnd Sub", Std));
+            cache.AddOrUpdateModule("Lib", "Utils", "Public Total As Long\nPublic Function Twice(ByVal n As Long) As Long\nEnd Function");
+
+            Assert.Empty(VBASemanticAnalyzerFactory.CreateForCache(cache).AnalyzeProject("P").AllDiagnostics);
+        }
+
+        [Fact]
         public void CallOccurrences_AreAtTheCalledName()
         {
             var model = Analyze(("Inventory", "Public Sub Restock(ByVal a As Long, ByVal b As Long)\nEnd Sub", Std),

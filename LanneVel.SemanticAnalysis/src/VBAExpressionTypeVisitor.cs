@@ -647,7 +647,9 @@ namespace LanneVel.SemanticAnalysis
             VBAModuleScope qualifierModule = qualifierType is VBAClassType classType
                 ? FindClassModule(classType)
                 : null;
-            return qualifierModule?.FindProcedure(name);
+            // Only a procedure visible to the calling module is a callee, as ResolveMember finds members.
+            return qualifierModule != null && FindMemberInModule(qualifierModule, name, _moduleScope) != null
+                ? qualifierModule.FindProcedure(name) : null;
         }
 
         internal void VisitSubscriptExpressions(VBAParser.SubscriptsContext subscripts)
@@ -697,7 +699,8 @@ namespace LanneVel.SemanticAnalysis
                 VBAModuleScope qualifierModule = qualifierType is VBAClassType classType
                     ? FindClassModule(classType)
                     : null;
-                VBAProcedureScope memberCallee = qualifierModule?.FindProcedure(name);
+                VBAProcedureScope memberCallee = qualifierModule != null && FindMemberInModule(qualifierModule, name, _moduleScope) != null
+                    ? qualifierModule.FindProcedure(name) : null;
                 if (memberCallee != null)
                 {
                     callee = memberCallee;

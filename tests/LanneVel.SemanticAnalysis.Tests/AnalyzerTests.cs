@@ -32,13 +32,15 @@ namespace LanneVel.SemanticAnalysis.Tests
         [InlineData("Sub S()\n Dim o As Object\n Set o = New Nope\nEnd Sub", VBADiagnosticCode.SA0003_UndefinedType)]
         [InlineData(Udt + "Sub S()\n Dim t As T\n Dim n As Long\n n = t\nEnd Sub", VBADiagnosticCode.SA0101_TypeMismatch)]
         [InlineData(Udt + "Sub S()\n Dim t As T\n With t\n  .b = 1\n End With\nEnd Sub", VBADiagnosticCode.SA0102_InvalidMemberAccess)]
+        [InlineData("Sub S()\n Dim n As Long\n n = Clean.Secret(1)\nEnd Sub", VBADiagnosticCode.SA0102_InvalidMemberAccess)]
         [InlineData(TakesByRef + "Sub S()\n Dim n As Long\n P n, n\nEnd Sub", VBADiagnosticCode.SA0104_WrongArgumentCount)]
         [InlineData(TakesByRef + "Sub S()\n P 1 + 2\nEnd Sub", VBADiagnosticCode.SA0201_ByRefArgumentNotAssignable)]
         [InlineData("Sub S()\n Dim i As Integer\n Dim l As Long\n i = l\nEnd Sub", VBADiagnosticCode.SA0301_ImplicitConversion)]
         [InlineData("Sub S()\n Dim o As Object\n Dim n As Long\n Set o = CreateObject(\"Scripting.Dictionary\")\n n = o.Count\nEnd Sub", VBADiagnosticCode.SA0302_LateBoundMemberAccess)]
         public void AnalyzeProject_ReportsEachDiagnosticOnItsModule(string code, VBADiagnosticCode expected)
         {
-            var model = Analyze(("Clean", "Option Explicit\nPrivate Enum E\n eA\nEnd Enum\nPublic Function Twice(ByVal n As Long) As Long\n Twice = n * 2\nEnd Function", VBAModuleType.StandardModule),
+            var model = Analyze(("Clean", "Option Explicit\nPrivate Enum E\n eA\nEnd Enum\nPrivate Function Secret(ByVal a As Long) As Long\nEnd Function\n"
+                + "Public Function Twice(ByVal n As Long) As Long\n Twice = n * 2\nEnd Function", VBAModuleType.StandardModule),
                 ("M", code, VBAModuleType.StandardModule));
 
             Assert.Equal(expected, Assert.Single(model.GetModule("M").Diagnostics).Code);

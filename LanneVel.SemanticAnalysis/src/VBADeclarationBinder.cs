@@ -250,7 +250,8 @@ namespace LanneVel.SemanticAnalysis
         {
             return moduleType == VBAModuleType.ClassModule
                 || moduleType == VBAModuleType.DocumentModule
-                || moduleType == VBAModuleType.FormModule;
+                || moduleType == VBAModuleType.FormModule
+                || moduleType == VBAModuleType.ReportModule;
         }
 
         // An explicit literal becomes the member's own value; no explicit value falls back to

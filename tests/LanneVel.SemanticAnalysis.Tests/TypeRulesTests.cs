@@ -93,5 +93,15 @@ namespace LanneVel.SemanticAnalysis.Tests
             var diagnostic = Assert.Single(model.AllDiagnostics);
             Assert.Equal((VBADiagnosticCode.SA0102_InvalidMemberAccess, 4), (diagnostic.Code, diagnostic.Line));
         }
+
+        [Fact]
+        public void ReportModules_AreClassTypes()
+        {
+            var model = Analyze(("Rpt", "Public Total As Long", VBAModuleType.ReportModule),
+                ("M", "Sub S()\n Dim r As Rpt, n As Integer\n Set r = New Rpt\n n = r.Total\nEnd Sub", VBAModuleType.StandardModule));
+
+            var diagnostic = Assert.Single(model.AllDiagnostics);
+            Assert.Equal((VBADiagnosticCode.SA0301_ImplicitConversion, 4), (diagnostic.Code, diagnostic.Line));
+        }
     }
 }

@@ -45,6 +45,20 @@ namespace LanneVel.SemanticAnalysis
             _moduleModel = moduleModel ?? throw new ArgumentNullException(nameof(moduleModel));
         }
 
+        public override void EnterStartRule(VBAParser.StartRuleContext context)
+        {
+            // A reused scope is walked again; the types its earlier walk inferred are cleared
+            // first, for the whole module, so that this walk infers them anew.
+            foreach (VBABoundSymbol symbol in _moduleScope.Symbols.Values)
+                symbol.InferredType = null;
+            foreach (VBAProcedureScope procedure in _moduleScope.Procedures.Values)
+            {
+                procedure.InferredReturnType = null;
+                foreach (VBABoundSymbol symbol in procedure.Symbols.Values)
+                    symbol.InferredType = null;
+            }
+        }
+
         #region Procedure header handling
 
         public override void EnterSubStmt(VBAParser.SubStmtContext context)

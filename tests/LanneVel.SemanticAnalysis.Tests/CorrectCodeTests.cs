@@ -140,5 +140,18 @@ namespace LanneVel.SemanticAnalysis.Tests
             analyzer.AnalyzeProject("Q");
             Assert.Equal(VBADiagnosticCode.SA0002_DuplicateDeclaration, Assert.Single(analyzer.AnalyzeProject("P").GetModule("A").Diagnostics).Code);
         }
+
+        [Fact]
+        public void Reanalysis_InfersTypesAnew()
+        {
+            var cache = Cache(("Widget", "Public Function Paint() As Long\nEnd Function", VBAModuleType.ClassModule),
+                ("B", "Public gObj As Object\nPublic Sub Init()\n Set gObj = New Collection\nEnd Sub", Std),
+                ("A", "Sub S()\n Dim o As Object\n Set o = gObj\n Dim v As Variant\n v = o.Paint\nEnd Sub", Std));
+            var analyzer = VBASemanticAnalyzerFactory.CreateForCache(cache);
+            analyzer.AnalyzeProject("P");
+            cache.AddOrUpdateModule("P", "B", "Public gObj As Object\nPublic Sub Init()\n Set gObj = New Widget\nEnd Sub", forceFullParse: true);
+
+            Assert.Empty(analyzer.AnalyzeProject("P").AllDiagnostics);
+        }
     }
 }

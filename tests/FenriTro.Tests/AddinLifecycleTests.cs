@@ -131,7 +131,7 @@ namespace FenriTro.Tests
     public class AddinLanguageEngineTests
     {
         [Fact]
-        public void EditOfTheActiveModule_ReachesTheCodeCache_AndItsDiagnosticIsLogged()
+        public void EditOfTheActiveModule_ReachesTheCodeCache_AndItsDiagnosticIsLogged_AndAddinModulesStayAddinModules()
         {
             MessageLoop.RunOnStaThread(loop =>
             {
@@ -153,44 +153,18 @@ namespace FenriTro.Tests
                     Assert.Equal(module.Lines(1, module.CountOfLines), session.CodeCache.Cache.GetModule("VBAProject", "Module1")!.SourceCode);
                     Assert.Contains("Diagnostic VBAProject.Module1(4,4) SA0001_UndeclaredVariable: Variable 'count' is not declared.", log.ReadNew());
                     Assert.True(session.CodeCache.Cache.GetModule("Tools", "Module1")!.IsFromAddin);
-                }
-                finally
-                {
-                    addin.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
-                }
-            });
-        }
-    }
 
-    [Collection(nameof(AddinConnect))]
-    public class AddinModuleTests
-    {
-        [Fact]
-        public void AddinModules_StayAddinModules_WhenAProjectIsAddedOrAModuleEdited()
-        {
-            MessageLoop.RunOnStaThread(loop =>
-            {
-                using var log = new AddinLog();
-                var vbe = StandIn.CreateVbe();
-                vbe.MainWindow.Visible = true;
-                var tool = vbe.VBProjects.Item(3).VBComponents.Item("Module1").CodeModule;
-                tool.CodePane.Show();
-                var addin = new AddinConnect();
-                Array custom = Array.Empty<object>();
-                addin.OnConnection(vbe, ext_ConnectMode.ext_cm_AfterStartup, new AddIn("FenriTro.AddIn"), ref custom);
-                try
-                {
-                    loop.PumpUntil(() => log.ReadNew().Contains("Initial VBE state"));
                     var more = vbe.VBProjects.Add("MoreTools");
                     more.Type = 2;
                     more.VBComponents.Add(ComponentType.StdModule).CodeModule.InsertLines(1, "Sub More()\r\nEnd Sub");
+                    var tool = vbe.VBProjects.Item(3).VBComponents.Item("Module1").CodeModule;
+                    tool.CodePane.Show();
+                    loop.PumpUntil(() => log.ReadNew().Contains("Active component: Tools.Module1"));
                     tool.InsertLines(2, "    Beep");
                     loop.PumpUntil(() => log.ReadNew().Contains("Analysed MoreTools") && log.ReadNew().Contains("Module changed: Tools.Module1"));
-
-                    var cache = ((BootstrapperEntry.AddinSession)typeof(AddinConnect).GetField("_bootstrapper", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(addin)).CodeCache.Cache;
-                    Assert.True(cache.GetModule("MoreTools", "Module1")!.IsFromAddin);
-                    Assert.Contains("Beep", cache.GetModule("Tools", "Module1")!.SourceCode);
-                    Assert.True(cache.GetModule("Tools", "Module1")!.IsFromAddin);
+                    Assert.True(session.CodeCache.Cache.GetModule("MoreTools", "Module1")!.IsFromAddin);
+                    Assert.Contains("Beep", session.CodeCache.Cache.GetModule("Tools", "Module1")!.SourceCode);
+                    Assert.True(session.CodeCache.Cache.GetModule("Tools", "Module1")!.IsFromAddin);
                 }
                 finally
                 {

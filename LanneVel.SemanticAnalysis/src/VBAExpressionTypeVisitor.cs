@@ -696,11 +696,7 @@ namespace LanneVel.SemanticAnalysis
             }
             else
             {
-                VBAModuleScope qualifierModule = qualifierType is VBAClassType classType
-                    ? FindClassModule(classType)
-                    : null;
-                VBAProcedureScope memberCallee = qualifierModule != null && FindMemberInModule(qualifierModule, name, _moduleScope) != null
-                    ? qualifierModule.FindProcedure(name) : null;
+                VBAProcedureScope memberCallee = ResolveCallableScope(name, qualifierType);
                 if (memberCallee != null)
                 {
                     callee = memberCallee;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using FenriTro.Diagnostics;
 using FenriTro.HostIntegration;
@@ -33,14 +34,15 @@ namespace FenriTro.Bootstrapper
         /// </summary>
         public void LoadAll()
         {
-            foreach (var snapshot in _adapter.GetAddInModuleSnapshots())
+            var addInModules = _adapter.GetAddInModuleSnapshots();
+            foreach (var snapshot in addInModules)
             {
                 Update(snapshot, isFromAddin: true);
             }
 
             foreach (var projectId in _adapter.GetProjectIds())
             {
-                LoadProject(projectId);
+                LoadProject(projectId, addInModules);
             }
         }
 
@@ -64,9 +66,13 @@ namespace FenriTro.Bootstrapper
             };
         }
 
-        private void LoadProject(string projectId)
+        /// <summary>
+        /// Loads a project as add-in modules when the add-in module snapshots, read anew unless
+        /// given, name it.
+        /// </summary>
+        private void LoadProject(string projectId, IReadOnlyList<IDocumentSnapshot> addInModules = null)
         {
-            var isFromAddin = _adapter.GetAddInModuleSnapshots().Any(s => string.Equals(s.ProjectId, projectId, StringComparison.OrdinalIgnoreCase));
+            var isFromAddin = (addInModules ?? _adapter.GetAddInModuleSnapshots()).Any(s => string.Equals(s.ProjectId, projectId, StringComparison.OrdinalIgnoreCase));
             foreach (var snapshot in _adapter.GetModuleSnapshots(projectId))
             {
                 Update(snapshot, isFromAddin);

@@ -317,6 +317,7 @@ namespace LanneVel.Core
             // between the fragment's token count and the procedure's old count.
             int tokensBeforeProc = 0;
             int tokensInBodyOld = 0;
+            bool oldBodyHoldsSet = false;
             foreach (VBATokenContext context in cachedModule.TokenContexts)
             {
                 if (context.Line < proc.Line)
@@ -326,6 +327,7 @@ namespace LanneVel.Core
                 else if (context.Line <= proc.EndLine)
                 {
                     tokensInBodyOld++;
+                    oldBodyHoldsSet |= context.TokenType == "SET";
                 }
             }
 
@@ -341,7 +343,7 @@ namespace LanneVel.Core
             // or whose name or return type changes, is not local.
             if (!string.Equals(fragmentProcedure.Name, proc.Name, StringComparison.Ordinal)
                 || !string.Equals(fragmentProcedure.DataType, proc.DataType, StringComparison.Ordinal)
-                || cachedModule.TokenContexts.Any(t => t.Line >= proc.Line && t.Line <= proc.EndLine && t.TokenType == "SET")
+                || oldBodyHoldsSet
                 || fragmentTokens.Any(t => t.TokenType == "SET"))
             {
                 return false;
